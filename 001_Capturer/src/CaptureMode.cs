@@ -1,0 +1,4 @@
+namespace Capturer
+{
+    public enum CaptureMode { Normal, ClientArea, NoBorders, Rectangle }
+}
