@@ -608,6 +608,10 @@ public class ClassOptions
         m_iPreviewWidth = CalcDPIValue(CAPTURER_PREVIEW_DEFWIDTH);
         m_iCaptureMode = 0;
         m_iAutoCaptureInterval = CAPTURER_AUTOINTERVAL_DEF;
+        m_iDefineRectangleLeft = 0;
+        m_iDefineRectangleTop = 0;
+        m_iDefineRectangleWidth = CalcDPIValue(CAPTURER_WINDOW_DEFWIDTH);
+        m_iDefineRectangleHeight = CalcDPIValue(CAPTURER_WINDOW_DEFHEIGHT);
         m_iKeyboardFKey = 0;
         m_iPrintLocation = CAPTURER_PRINT_LOCATION_DEF;
         m_iPrintZoom = CAPTURER_PRINT_ZOOM_DEF;

@@ -51,7 +51,7 @@ namespace PicViewer
                     using (MagickImage myImage = new MagickImage())
                     {
                         myImage.Read(sFileName);
-                        m_tImage = myImage.ToBitmap();
+                        m_tImage = new Bitmap(new MemoryStream(myImage.ToByteArray(MagickFormat.Png)));
                     }
 
                     return true;
@@ -92,14 +92,16 @@ namespace PicViewer
                 else
                 {
                     // Use this library to save all other file types, especially PNG (transparent)
-                    using (MagickImage myImage = new MagickImage((Bitmap)m_tImage))
+                    MemoryStream tStream = new MemoryStream();
+                    m_tImage.Save(tStream, System.Drawing.Imaging.ImageFormat.Png);
+                    using (MagickImage myImage = new MagickImage(tStream.ToArray()))
                     {
                         // set JPEG quality
-                        myImage.Quality = (int)JPEGQuality;
+                        myImage.Quality = (uint)JPEGQuality;
 
                         if (UseTransparency)
                         {
-                            myImage.Transparent((MagickColor)TransparentColor);
+                            myImage.Transparent(new MagickColor(TransparentColor.R, TransparentColor.G, TransparentColor.B));
                         }
 
                         myImage.Write(sFileName);

@@ -1087,7 +1087,7 @@ namespace PicViewer
                 tRetVal = SaveChanges(false);
                 if (tRetVal == FrmMessageBox.MessageBoxResult.MBR_YES)
                 {
-                    m_tFormParent.MenSave_Click(null, null);
+                    m_tFormParent.MenSave_Click(this, null);
                     return true;
                 }
                 if (tRetVal == FrmMessageBox.MessageBoxResult.MBR_NO)
@@ -1772,6 +1772,9 @@ namespace PicViewer
             this.PnlBackground.BackColor = m_tOptions.m_tWindowColor;
             m_tPictureEdit.EditMouseCoordAllowOverlap = m_tOptions.m_bEditMouseCoordAllowOverlap;
             m_tPictureEdit.EditSelectionAllowOverlap = m_tOptions.m_bEditSelectionAllowOverlap;
+            m_tPictureEdit.JPEGQuality = m_tOptions.m_iJPEGQuality;
+            m_tPictureEdit.UseTransparency = m_tOptions.m_bImageUseTransparency;
+            m_tPictureEdit.TransparentColor = m_tOptions.m_tImageTransparentColor;
 
             if (bSetLanguage)
             {

@@ -127,7 +127,7 @@ namespace PicViewer
 		}
 		public void MenSave_Click(object sender, EventArgs e)
 		{
-			FrmChild ActiveMdiChild = (FrmChild)this.ActiveMdiChild;
+			FrmChild ActiveMdiChild = (sender as FrmChild) ?? (FrmChild)this.ActiveMdiChild;
 			if ( ActiveMdiChild != null )
 			{
 				if ( File.Exists(ActiveMdiChild.m_sFileName) )
@@ -145,7 +145,7 @@ namespace PicViewer
 		}
 		public void MenSaveAs_Click(object sender, EventArgs e)
 		{
-			if ( GetActiveChild() )
+			if ( sender is FrmChild ? (m_tActiveChild = (FrmChild)sender) != null : GetActiveChild() )
 			{
 				if ( m_tActiveChild.m_sFileName != "" && File.Exists(m_tActiveChild.m_sFileName) )
 				{
@@ -191,6 +191,9 @@ namespace PicViewer
 					{
 						ClassPictureEditMagick PictureEdit = new ClassPictureEditMagick();
 						PictureEdit.UseImagePropertyItems = m_tOptions.m_bImageUseProperties;
+						PictureEdit.JPEGQuality = m_tOptions.m_iJPEGQuality;
+						PictureEdit.UseTransparency = m_tOptions.m_bImageUseTransparency;
+						PictureEdit.TransparentColor = m_tOptions.m_tImageTransparentColor;
 						PictureEdit.SetImage(ClipboardImage);
 						if ( m_tOptions.m_bUseImageMagick )
 						{
@@ -386,7 +389,7 @@ namespace PicViewer
 		}
 		private void AddRecentFolder(string sFolder, bool bOnTop)
 		{
-			if ( MenDeactivate.Checked || sFolder == null || sFolder == "" ) { return; }
+			if ( MenRecentFolderDeactivate.Checked || sFolder == null || sFolder == "" ) { return; }
 
 			// Menu --------------------------------------------
 			ToolStripMenuItem MenuItem = new ToolStripMenuItem();

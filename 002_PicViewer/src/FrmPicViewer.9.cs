@@ -44,7 +44,7 @@ namespace PicViewer
     {
       if (GetActiveChild())
       {
-			FrmEffectSplit frmEffectSplit = new FrmEffectSplit(Font, m_tLanguage, m_tOptions, m_tActiveChild);
+			FrmSplit frmEffectSplit = new FrmSplit(Font, m_tLanguage, m_tOptions, m_tActiveChild);
 			if (frmEffectSplit.ShowDialog() == DialogResult.OK)
 			{
 				FrmMessageBox fmb = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this, false); ;

@@ -722,8 +722,8 @@ namespace Scanner
                 }
 
                 //Ptr to bitsptr ;
-                clrUsed = (clrUsed * 4) + tHeader.biSize + (int)ptrDib;
-                IntPtr p = (IntPtr)clrUsed;
+                long lBits = (clrUsed * 4) + tHeader.biSize + (long)ptrDib;
+                IntPtr p = (IntPtr)lBits;
 
                 // A new Bitmap of the same size receives the pixels; drawing through its HDC lets
                 // GDI convert the DIB format.

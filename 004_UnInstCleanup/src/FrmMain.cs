@@ -242,13 +242,15 @@ namespace UnInstCleanup
                     sPath = m_tOptions.m_slUserPaths[j] + m_tOptions.m_sUserDataPathAdd;
                     if (!RemoveFolder(sPath, m_tOptions.m_slAppNames[i], bConfirmation))
                     {
-                        break;
+                        Close();
+                        return;
                     }
 
                     sPath = m_tOptions.m_slUserPaths[j] + m_tOptions.m_sLocalDataPathAdd;
                     if (!RemoveFolder(sPath, m_tOptions.m_slAppNames[i], bConfirmation))
                     {
-                        break;
+                        Close();
+                        return;
                     }
                 }
             }

@@ -96,6 +96,12 @@ namespace UnInstCleanup
 		/// </summary>
 		private int m_iDPIValue;
 
+		/// <summary>
+		/// False for a box that only reports (the callers that pass false read no result): it is
+		/// shown without blocking and DoMessageBox returns MBR_NONE at once.
+		/// </summary>
+		private bool m_bModal = true;
+
 
 		public FrmMessageBox( Font tFont, ClassInit tLanguage, ClassOptions tOptions,
 							  Form tOwner )
@@ -125,6 +131,12 @@ namespace UnInstCleanup
 			LblMessage.Text = "Warning: Message not set!!";
 
 			ImgInformation.Visible = true;
+		}
+
+		public FrmMessageBox( Font tFont, ClassInit tLanguage, ClassOptions tOptions,
+							  Form tOwner, bool bModal ) : this( tFont, tLanguage, tOptions, tOwner )
+		{
+			m_bModal = bModal;
 		}
 
 
@@ -233,6 +245,12 @@ namespace UnInstCleanup
 			CalculateDialogButtons();
 			SetDialogCaption( sCaption );
 			SetDialogButtons();
+
+			if( !m_bModal )
+			{
+				this.Show( m_tOwner );
+				return MessageBoxResult.MBR_NONE;
+			}
 
 			DialogResult _tRetval = this.ShowDialog( m_tOwner );
 			// A close without a button, such as the title bar close, is not OK and maps to

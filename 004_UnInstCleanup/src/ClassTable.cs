@@ -3,7 +3,8 @@
  * tracking the intended size. SetRanges creates or resizes the grid and pads new cells with empty
  * strings. GetData and SetData reach cells only through IsInsideRanges, so an out-of-range read
  * gives an empty string and an out-of-range write is refused. CopyTo and AppendTo copy every row
- * into a new list, so two tables never share a row.
+ * into a new list, so two tables never share a row. InitTable, GetValue, SetValue and AddRows are
+ * the names the language dialogs use; the charset and the CSV marks are kept for CSV text.
  */
 using System;
 using System.Collections.Generic;
@@ -11,21 +12,52 @@ using System.Linq;
 
 namespace UnInstCleanup
 {
-    public class ClassTableData
+    public class ClassTable
     {
+        public static string TAB_CSVSEPARATOR = ";";
+        public static string TAB_CSVQUOTEMARK = "\"";
+
         private List<List<string>> m_sllData;
+        private string m_sCharset;
         private int m_iColumns;
         private int m_iRows;
 
-        public ClassTableData()
+        public ClassTable()
         {
             Clear();
         }
 
-        public ClassTableData(int iColumns, int iRows)
+        public ClassTable(int iColumns, int iRows)
         {
             Clear();
             SetRanges(iColumns, iRows);
+        }
+
+        public ClassTable(string sCharset)
+        {
+            Clear();
+            m_sCharset = sCharset;
+        }
+
+        public void InitTable(int iColumns, int iRows)
+        {
+            Clear();
+            SetRanges(iColumns, iRows);
+        }
+
+        public string GetValue(int iColumn, int iRow)
+        {
+            return GetData(iColumn, iRow);
+        }
+
+        public bool SetValue(int iColumn, int iRow, string sValue)
+        {
+            return SetData(iColumn, iRow, sValue);
+        }
+
+        public void AddRows(int iCount)
+        {
+            SetRanges(m_iColumns, m_iRows + iCount);
         }
 
         /// <summary>
@@ -186,7 +218,7 @@ namespace UnInstCleanup
         }
 
 
-        public bool CopyTo(ClassTableData tDestionation)
+        public bool CopyTo(ClassTable tDestionation)
         {
             List<string> sRow;
 
@@ -211,7 +243,7 @@ namespace UnInstCleanup
             return true;
         }
 
-        public bool AppendTo(ClassTableData tDestionation)
+        public bool AppendTo(ClassTable tDestionation)
         {
             List<string> sRow;
 
