@@ -3,7 +3,7 @@
  * Windows: EnumWindows, GetWindowTextW, GetWindowTextLengthW, IsWindowVisible, GetWindowRect,
  * GetClientRect, ClientToScreen, GetWindowPlacement, ShowWindow and SetForegroundWindow, written
  * on libX11. A window handle is an X window id. The top-level windows are the window manager's
- * _NET_CLIENT_LIST where there is one, else the children of the root window (IsWindowVisible
+ * _NET_CLIENT_LIST (in stacking order where it gives one) where there is one, else the children of the root window (IsWindowVisible
  * tells the mapped ones). Window rectangles include the window manager's frame.
  */
 #include <X11/Xlib.h>
@@ -106,6 +106,7 @@ int EnumWindows(WNDENUMPROC pProc, intptr_t lParam)
     Display *d = Begin(); unsigned long n = 0; unsigned int iKids = 0; Window tRoot, tParent, *pKids = NULL;
     if (!d) return 0;
     Window *pList = (Window *)GetProp(d, DefaultRootWindow(d), "_NET_CLIENT_LIST_STACKING", &n);
+    if (!pList) pList = (Window *)GetProp(d, DefaultRootWindow(d), "_NET_CLIENT_LIST", &n);
     if (!pList && XQueryTree(d, DefaultRootWindow(d), &tRoot, &tParent, &pKids, &iKids)) n = iKids;
     Window *pCopy = malloc((n + 1) * sizeof(Window));
     memcpy(pCopy, pList ? pList : pKids, n * sizeof(Window));
