@@ -17,6 +17,7 @@ namespace Tests
         static readonly Queue<Func<Form, bool>> s_tDialogs = new Queue<Func<Form, bool>>();
         // Forms already answered or left from earlier tests: a closed modal form stays around.
         static readonly HashSet<Form> s_tSeen = new HashSet<Form>();
+        static bool s_bStuck;
 
         static Ui()
         {
@@ -29,6 +30,8 @@ namespace Tests
         /// <summary>Runs the action on the UI thread and rethrows what it throws.</summary>
         public static void Run(Action a)
         {
+            // A UI thread that hangs takes every later UI test with it: those fail at once.
+            if (s_bStuck) throw new TimeoutException("UI thread is still held by an earlier test");
             Exception tError = null;
             using (ManualResetEventSlim tDone = new ManualResetEventSlim())
             {
@@ -44,7 +47,7 @@ namespace Tests
                     s_tDialogs.Clear();
                     tDone.Set();
                 });
-                if (!tDone.Wait(60000)) throw new TimeoutException("UI action did not end");
+                if (!tDone.Wait(60000)) { s_bStuck = true; throw new TimeoutException("UI action did not end"); }
             }
             if (tError != null) throw new TargetInvocationException(tError);
         }

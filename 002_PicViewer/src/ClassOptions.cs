@@ -697,9 +697,11 @@ namespace PicViewer
             return sFolder;
         }
 
-        // opens a file or link with its associated application
+        // opens a file, folder or link with its associated application (xdg-open outside Windows,
+        // where Mono does not open documents itself)
         public bool StartProcess(string sFileName)
         {
+            if (IsNonWindowsSystem()) return StartProcess("xdg-open", "\"" + sFileName + "\"", false);
             try
             {
                 Process.Start(sFileName);

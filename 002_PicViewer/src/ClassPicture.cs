@@ -416,7 +416,19 @@ namespace PicViewer
                 return false;
             try
             {
-                m_tImage.RotateFlip(tType);
+                // Rotates in place; the X flip (bit 4 of the type) is drawn mirrored, since
+                // libgdiplus leaves copied bitmaps unflipped.
+                m_tImage.RotateFlip((RotateFlipType)((int)tType & 3));
+                if (((int)tType & 4) != 0)
+                {
+                    Bitmap tBitmap = new Bitmap(m_tImage.Width, m_tImage.Height, PixelFormat.Format32bppArgb);
+                    using (Graphics tGraphics = Graphics.FromImage(tBitmap))
+                    {
+                        tGraphics.Transform = new Matrix(-1, 0, 0, 1, tBitmap.Width, 0);
+                        tGraphics.DrawImage(m_tImage, new Rectangle(0, 0, tBitmap.Width, tBitmap.Height));
+                    }
+                    SetImage(tBitmap);
+                }
                 return true;
             }
             catch (Exception)

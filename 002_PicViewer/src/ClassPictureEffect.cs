@@ -572,8 +572,8 @@ namespace PicViewer
                     for (int x = 0; x < tBitmapData.Width - 1; ++x)
                     {
                         byte bCol;
-                        bCol = pByte1[x * iOffset];
-                        pByte1[x * iOffset] = (byte)(255 - bCol);
+                        bCol = pByte1[x * iOffset + 3];
+                        pByte1[x * iOffset + 3] = (byte)(255 - bCol);
                     }
                 }
 

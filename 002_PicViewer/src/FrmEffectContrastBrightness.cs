@@ -170,7 +170,7 @@ namespace PicViewer
         }
 
         /// <summary>
-        /// Wired to SelectedIndexChanged, so it runs when a list entry is picked.
+        /// Wired to TextChanged, so it runs when a value is typed or a list entry is picked.
         /// </summary>
         private void CbbContrast_TextChanged(object sender, EventArgs e)
         {
@@ -379,7 +379,7 @@ namespace PicViewer
 
         /// <summary>
         /// The trackbars span -100..100 to match the Get methods' limits. The combo boxes'
-        /// SelectedIndexChanged events call the *_TextChanged handlers. ResizeEnd and FormClosing
+        /// TextChanged events call the *_TextChanged handlers. ResizeEnd and FormClosing
         /// are hooked here as well.
         /// </summary>
         private void InitializeComponent()
@@ -489,7 +489,7 @@ namespace PicViewer
             CbbBrightness.Size = new Size(61, 23);
             CbbBrightness.TabIndex = 0;
             CbbBrightness.Text = "0";
-            CbbBrightness.SelectedIndexChanged += new EventHandler(CbbBrightness_TextChanged);
+            CbbBrightness.TextChanged += new EventHandler(CbbBrightness_TextChanged);
             // 
             // TrbBrightness
             // 
@@ -523,7 +523,7 @@ namespace PicViewer
             CbbContrast.Size = new Size(61, 23);
             CbbContrast.TabIndex = 3;
             CbbContrast.Text = "0";
-            CbbContrast.SelectedIndexChanged += new EventHandler(CbbContrast_TextChanged);
+            CbbContrast.TextChanged += new EventHandler(CbbContrast_TextChanged);
             // 
             // TrbContrast
             // 

@@ -86,7 +86,7 @@ namespace PicViewer
             // PopNextImage
             // 
             this.PopNextImage.Name = "PopNextImage";
-            this.PopNextImage.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Left;
+            this.PopNextImage.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Right;
             this.PopNextImage.Size = new System.Drawing.Size(235, 22);
             this.PopNextImage.Text = "Next Picture";
             this.PopNextImage.Click += new System.EventHandler(this.PopNextImage_Click);
@@ -94,7 +94,7 @@ namespace PicViewer
             // PopPreviousImage
             // 
             this.PopPreviousImage.Name = "PopPreviousImage";
-            this.PopPreviousImage.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Right;
+            this.PopPreviousImage.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Left;
             this.PopPreviousImage.Size = new System.Drawing.Size(235, 22);
             this.PopPreviousImage.Text = "Previous Picture";
             this.PopPreviousImage.Click += new System.EventHandler(this.PopPreviousImage_Click);

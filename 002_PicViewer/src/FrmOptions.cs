@@ -1918,6 +1918,7 @@ namespace PicViewer
             this.ChkUseImageMagick.TabIndex = 2;
             this.ChkUseImageMagick.Text = "Use ImageMagick";
             this.ChkUseImageMagick.UseVisualStyleBackColor = true;
+            this.ChkUseImageMagick.Click += new System.EventHandler(this.ChkUseImageMagick_Click);
             // 
             // ChkBackupBeforeSaving
             // 

@@ -54,7 +54,7 @@ namespace PicViewer {
 
 		private void BtnPath_Click(object sender, EventArgs e) {
 			try {
-				System.Diagnostics.Process.Start(Path.GetDirectoryName(EdtPath.Text));
+				m_tOptions.StartProcess(Path.GetDirectoryName(EdtPath.Text));
 			} catch (Exception) { }
 		}
 

@@ -518,7 +518,6 @@ namespace PicViewer
                 {
                     tPicEdit.GetThumbnail(this.ImgPreview.Width, this.ImgPreview.Height, true);
                 }
-                tPicEdit.GetThumbnail(this.ImgPreview.Width, this.ImgPreview.Height);
 
                 // get small view
                 this.ImgPreview.Image = tPicEdit.GetBitmap();

@@ -150,7 +150,7 @@ namespace PicViewer
             {
                 int iTmp = PctPreview.Width;
                 PctPreview.Width = PctPreview.Height;
-                PctPreview.Width = iTmp;
+                PctPreview.Height = iTmp;
             }
 
             //Zoom zurücksetzen
