@@ -113,19 +113,6 @@ namespace Tests
             });
         }
 
-        /// <summary>Answers the next file dialog (Mono's own form) with a file name and Save.</summary>
-        static void AnswerSave(string sFile)
-        {
-            Ui.OnDialog<Form>(f =>
-            {
-                IEnumerable<Control> tAll = All(f);
-                tAll.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
-                tAll.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            });
-        }
-
-        static IEnumerable<Control> All(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (Control j in All(k)) yield return j; } }
-
         static Bitmap FromBase64(string s) { return new Bitmap(new MemoryStream(Convert.FromBase64String(s))); }
 
         [Fact]
@@ -235,7 +222,7 @@ namespace Tests
             WithTarget((f, tFrame) =>
             {
                 Menu(f, "MenCapture");
-                AnswerSave(sFile);
+                Ui.OnFileDialog(sFile);
                 Menu(f, "MenSaveAs");
             });
             using (Bitmap b = new Bitmap(sFile))
@@ -286,7 +273,7 @@ namespace Tests
                     Ui.Get<PictureBox>(r, "ImgPreview").Update();
                     Ui.Get<ToolStripMenuItem>(r, "PopCopy").PerformClick();
                     sText = Clipboard.GetText();
-                    AnswerSave(sFile);
+                    Ui.OnFileDialog(sFile);
                     Ui.Get<ToolStripMenuItem>(r, "PopSaveAs").PerformClick();
                     Ui.OnDialog<FrmPrintPreviewPicture>(p => { tPrinted = Ui.Get<Image>(p, "m_tImage"); Ui.Click(p, "BtnOK"); });
                     Ui.Get<ToolStripMenuItem>(r, "PopPrint").PerformClick();

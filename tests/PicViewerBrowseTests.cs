@@ -117,16 +117,6 @@ namespace Tests
             s_tAnswerTimer.Start();
         }
 
-        /// <summary>Answers the next file dialog (Mono's own form) with the path, as typed into its name box.</summary>
-        static void OnFileDialog(string sPath)
-        {
-            OnModal<Form>(f =>
-            {
-                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sPath;
-                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            }, "DialogForm");
-        }
-
         /// <summary>A shell script that writes its folder and arguments into a file, as a stand-in program.</summary>
         static string Script(string sPath, string sOut)
         {
@@ -177,7 +167,7 @@ namespace Tests
                     }
                     f.BeginInvoke(new Action(() =>
                     {
-                        OnFileDialog(sSaved);
+                        Ui.OnFileDialog(sSaved);
                         Ui.Get<ToolStripItem>(f, "PopSaveAs").PerformClick();
                         f.Close();
                     }));
@@ -185,9 +175,9 @@ namespace Tests
                 Ui.Call(s, "ImgPreview_DoubleClick", null, EventArgs.Empty);
                 Ui.Get<ToolStripItem>(s, "PopCopy").PerformClick();
                 sClip = Clipboard.GetText();
-                OnFileDialog(sPvfl);
+                Ui.OnFileDialog(sPvfl);
                 Ui.Get<ToolStripItem>(s, "PopExport").PerformClick();
-                OnFileDialog(sCsv);
+                Ui.OnFileDialog(sCsv);
                 Ui.Get<ToolStripItem>(s, "PopExport").PerformClick();
                 Ui.Get<ToolStripItem>(s, "PopOpen").PerformClick();
                 sOpened = ((FrmChild)m.ActiveMdiChild).m_sFileName;
@@ -391,7 +381,7 @@ namespace Tests
                 OnModal<MsgBox>(f => { tSteps.Add(Ui.Get<Label>(f, "LblMessage").Text); Ui.Click(f, "BtnYes"); });
                 Menu(m, "PopFolderShred");
                 tSteps.Add(string.Join(",", Names(l)));
-                OnFileDialog(sAdd);
+                Ui.OnFileDialog(sAdd);
                 Menu(m, "PopFolderAdd");
                 tSteps.Add(string.Join(",", Names(l)));
                 Select(l, "b.png");

@@ -48,13 +48,6 @@ namespace Tests
         /// <summary>Answers the next dialog of type T once its own loop runs, so it may open dialogs itself.</summary>
         static void InDialog<T>(Action<T> tAnswer) where T : Form { Ui.OnDialog<T>(f => f.BeginInvoke(new Action(() => tAnswer(f)))); }
 
-        /// <summary>The next file dialog of the form gets the name typed and its Open/Save button pressed.</summary>
-        static void AnswerFile(object tOwner, string sDialog, string sFile)
-        {
-            FileDialog d = Ui.Get<FileDialog>(tOwner, sDialog);
-            Ui.OnDialog<Form>(x => { Ui.Get<ComboBox>(d, "fileNameComboBox").Text = sFile; Ui.Get<Button>(d, "openSaveButton").PerformClick(); });
-        }
-
         /// <summary>File > New through FrmNew: a new child window with a plain picture.</summary>
         static FrmChild NewPicture(FrmPicViewer frmMain, int iWidth, int iHeight, Color tColor)
         {
@@ -287,7 +280,7 @@ namespace Tests
                 }
                 Ui.OnDialog<FrmSelection>(f => { Ui.Get<ToolStripMenuItem>(f, "MenSelectBottomRightQuarter").PerformClick(); Ui.Click(f, "BtnOK"); });
                 Key(m, Keys.F10);
-                AnswerFile(m, "SvdFile", sOut);
+                Ui.OnFileDialog(sOut);
                 Key(m, Keys.F8);
                 Key(m, Keys.Control | Keys.D);
                 tCrop = Pic(c).Size;
@@ -712,13 +705,13 @@ namespace Tests
                     Action<Form> tSave = f =>
                     {
                         Ui.Get<ComboBox>(f, t.Box).Text = t.Value;
-                        AnswerFile(f, "SvdSave", sFile);
+                        Ui.OnFileDialog(sFile);
                         Ui.Get<ToolStripMenuItem>(f, "MenSaveAs").PerformClick();
                         Ui.Click(f, "BtnCancel");
                     };
                     Action<Form> tOpen = f =>
                     {
-                        AnswerFile(f, "OpdOpen", sFile);
+                        Ui.OnFileDialog(sFile);
                         Ui.Get<ToolStripMenuItem>(f, "MenOpen").PerformClick();
                         tlRead.Add(Ui.Get<ComboBox>(f, t.Box).Text);
                         Ui.Click(f, "BtnCancel");

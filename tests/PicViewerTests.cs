@@ -67,13 +67,6 @@ namespace Tests
             t.Start();
         }
 
-        /// <summary>The next file dialog gets the name typed and its Open/Save button pressed.</summary>
-        static void AnswerFile(FrmPicViewer f, string sDialog, string sFile)
-        {
-            FileDialog d = Ctl<FileDialog>(f, sDialog);
-            WhenShown(d, x => { Ui.Get<ComboBox>(d, "fileNameComboBox").Text = sFile; Ui.Get<Button>(d, "openSaveButton").PerformClick(); });
-        }
-
         static void AnswerFolder(FrmPicViewer f, string sFolder)
         {
             FolderBrowserDialog d = Ctl<FolderBrowserDialog>(f, "FldBrowse");
@@ -179,7 +172,7 @@ namespace Tests
             string sA = NewPicture(sDir, "a.png", Color.FromArgb(200, 20, 40));
             RunMain(f =>
             {
-                AnswerFile(f, "OpdFile", sA);
+                Ui.OnFileDialog(sA);
                 Menu(f, "MenOpen");
                 Assert.Equal(sA, Active(f).m_sFileName);
                 Menu(f, "MenEffectNegative");
@@ -211,7 +204,7 @@ namespace Tests
                 foreach (string sExt in tFormats.Keys)
                 {
                     string sOut = Path.Combine(sDir, "out." + sExt);
-                    AnswerFile(f, "SvdFile", sOut);
+                    Ui.OnFileDialog(sOut);
                     Menu(f, "MenSaveAs");
                     Assert.Equal(sOut, Active(f).m_sFileName);
                     using (Image i = Image.FromFile(sOut)) Assert.Equal(tFormats[sExt].Guid, i.RawFormat.Guid);
@@ -378,23 +371,23 @@ namespace Tests
                 AnswerFolder(f, sDir);
                 Menu(f, "BtnFolderSelect");
                 Wait(() => List(f).Items.Count == 2);
-                AnswerFile(f, "OpdFile", sOther);
+                Ui.OnFileDialog(sOther);
                 Menu(f, "BtnFolderAddFile");
                 Assert.Equal(new[] { "a.png", "b.png", "x y.png" }, ListNames(f));
-                AnswerFile(f, "SvdFileList", sList);
+                Ui.OnFileDialog(sList);
                 Menu(f, "BtnFolderSaveFileList");
-                AnswerFile(f, "SvdFileList", sCsv);
+                Ui.OnFileDialog(sCsv);
                 Menu(f, "BtnFolderSaveFileList");
                 List(f).Items[0].Selected = true;
                 Menu(f, "BtnFolderRemoveFile");
                 Assert.Equal(new[] { "b.png", "x y.png" }, ListNames(f));
                 Menu(f, "BtnFolderClearList");
                 Assert.Empty(List(f).Items);
-                AnswerFile(f, "OpdFileList", sCsv);
+                Ui.OnFileDialog(sCsv);
                 Menu(f, "BtnFolderOpenFileList");
                 Assert.Equal(new[] { "a.png", "b.png", "x y.png" }, ListNames(f));
                 Menu(f, "BtnFolderClearList");
-                AnswerFile(f, "OpdFileList", sList);
+                Ui.OnFileDialog(sList);
                 Menu(f, "BtnFolderOpenFileList");
                 Assert.Equal(new[] { "a.png", "b.png", "x y.png" }, ListNames(f));
                 // double-click on a picture opens it
@@ -536,7 +529,7 @@ namespace Tests
                 Assert.Equal("", Ctl<ComboBox>(f, "CbbFolder").Text);
                 Assert.Equal(55, Active(f).m_tPictureEdit.JPEGQuality);
                 // the transparent colour (white by default) is left out when saving
-                AnswerFile(f, "SvdFile", sOut);
+                Ui.OnFileDialog(sOut);
                 Menu(f, "MenSaveAs");
                 Assert.Equal(0, PixelOf(sOut).A);
                 bool bSync = true;

@@ -186,30 +186,22 @@ namespace Tests
             Assert.True(bClosed);
         }
 
-        [Fact(Skip = "Mono's save dialog sometimes keeps an earlier file name; the test then hangs")]
+        [Fact]
         public void SaveAsWritesOnePageUnderItsNameAndSeveralNumbered()
         {
             Pages();
             string sDir = Ui.NewDir(Ui.Home, "save" + Guid.NewGuid().ToString("N"));
-            Action<string> tSaveAs = sName =>
-            {
-                Ui.OnDialog<Form>(d =>
-                {
-                    d.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = Path.Combine(sDir, sName);
-                    d.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                });
-            };
             // each run its own window: the save dialog stays the same form for a window
             Ui.Run(() =>
             {
                 FrmScanner f = new FrmScanner();
-                RunScanner(f, () => Menu(f, "MenAquire"), () => { tSaveAs("many.png"); Menu(f, "MenSaveAs"); });
+                RunScanner(f, () => Menu(f, "MenAquire"), () => { Ui.OnFileDialog(Path.Combine(sDir, "many.png")); Menu(f, "MenSaveAs"); });
             });
             Ui.Run(() =>
             {
                 FrmScanner f = new FrmScanner();
                 RunScanner(f, () => Menu(f, "MenAquire"),
-                    () => { List(f).Items[0].Selected = true; Menu(f, "MenRemove"); tSaveAs("one.png"); Menu(f, "MenSaveAs"); });
+                    () => { List(f).Items[0].Selected = true; Menu(f, "MenRemove"); Ui.OnFileDialog(Path.Combine(sDir, "one.png")); Menu(f, "MenSaveAs"); });
             });
             Assert.Equal(new[] { "many1.png", "many2.png", "one.png" }, Directory.GetFiles(sDir).Select(Path.GetFileName).OrderBy(s => s).ToArray());
             using (Bitmap b = new Bitmap(Path.Combine(sDir, "many1.png"))) Assert.Equal(QUADRANTS, Corners(b));

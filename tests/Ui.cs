@@ -18,6 +18,9 @@ namespace Tests
         // Forms already answered or left from earlier tests: a closed modal form stays around.
         static readonly HashSet<Form> s_tSeen = new HashSet<Form>();
         static bool s_bStuck;
+        // A modal form that no answer takes is closed after a while and fails the test instead of holding it.
+        static readonly Dictionary<Form, DateTime> s_tUnanswered = new Dictionary<Form, DateTime>();
+        static Exception s_tDialogError;
 
         static Ui()
         {
@@ -41,8 +44,10 @@ namespace Tests
                     Timer tTimer = new Timer { Interval = 100 };
                     tTimer.Tick += (s, e) => AnswerDialogs();
                     tTimer.Start();
+                    s_tDialogError = null;
                     try { a(); } catch (Exception ex) { tError = ex; }
                     tTimer.Dispose();
+                    tError = tError ?? s_tDialogError;
                     foreach (Form f in new List<Form>(EnumerateForms())) f.Dispose();
                     s_tDialogs.Clear();
                     tDone.Set();
@@ -58,12 +63,70 @@ namespace Tests
             s_tDialogs.Enqueue(f => { if (!(f is T) || !f.Visible || !f.Modal) return false; tAnswer((T)f); return true; });
         }
 
+        /// <summary>Types the name into the next file dialog (Mono's own form) and presses Open or Save. Mono makes
+        /// thumbnails of the folder's pictures in a thread that locks against closing the dialog while it waits for
+        /// the UI thread: it is stopped first, and the dialog is answered on a later tick once that thread let go.</summary>
+        public static void OnFileDialog(string sFile)
+        {
+            DateTime tAnswerAt = DateTime.MaxValue;
+            s_tDialogs.Enqueue(f =>
+            {
+                if (f.GetType().Name != "DialogForm" || !f.Visible || !f.Modal) return false;
+                FileDialog d = Get<CommonDialog>(f, "owner") as FileDialog;
+                if (d == null) return false;
+                if (tAnswerAt == DateTime.MaxValue)
+                {
+                    object tThumbnails = Get<object>(Get<object>(d, "mwfFileView"), "thumbCreator");
+                    if (tThumbnails != null) Set(tThumbnails, "stopped", true);
+                    tAnswerAt = DateTime.Now.AddMilliseconds(300);
+                }
+                if (DateTime.Now < tAnswerAt) return false;
+                Get<ComboBox>(d, "fileNameComboBox").Text = sFile;
+                Get<Button>(d, "openSaveButton").PerformClick();
+                return true;
+            });
+        }
+
         static void AnswerDialogs()
         {
-            if (s_tDialogs.Count == 0) return;
             foreach (Form f in new List<Form>(EnumerateForms()))
             {
-                if (!s_tSeen.Contains(f) && s_tDialogs.Peek()(f)) { s_tSeen.Add(f); s_tDialogs.Dequeue(); return; }
+                if (s_tSeen.Contains(f)) continue;
+                try
+                {
+                    if (s_tDialogs.Count > 0 && s_tDialogs.Peek()(f)) { Answered(f); s_tDialogs.Dequeue(); return; }
+                }
+                catch (Exception ex) { Fail(f, ex); return; }
+                if (!f.Visible || !f.Modal) continue;
+                if (!s_tUnanswered.ContainsKey(f)) s_tUnanswered[f] = DateTime.Now;
+                else if (DateTime.Now - s_tUnanswered[f] > TimeSpan.FromSeconds(15))
+                    Fail(f, new TimeoutException("No answer for " + f.GetType().Name + " \"" + f.Text + "\": " + string.Join(" | ", Texts(f))));
+            }
+        }
+
+        /// <summary>A form answered here that hides may be shown again (a file dialog keeps its form) and is answered anew.</summary>
+        static void Answered(Form f)
+        {
+            s_tSeen.Add(f);
+            EventHandler tHidden = null;
+            tHidden = (s, e) => { if (!f.Visible) { s_tSeen.Remove(f); f.VisibleChanged -= tHidden; } };
+            f.VisibleChanged += tHidden;
+        }
+
+        static void Fail(Form f, Exception ex)
+        {
+            s_tDialogError = s_tDialogError ?? ex;
+            s_tSeen.Add(f);
+            f.DialogResult = DialogResult.Cancel;
+            f.Close();
+        }
+
+        static IEnumerable<string> Texts(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                if (k.Text != "") yield return k.Text;
+                foreach (string s in Texts(k)) yield return s;
             }
         }
 
