@@ -236,37 +236,14 @@ public class ClassCapturer
     /// <returns>true if successful, false if not</returns>
     public bool SaveImage(Bitmap tBitmap, string sFileName)
     {
-        ImageFormat tFormat;
-
         if (tBitmap == null)
         {
             return false;
         } //if
 
-        switch (Path.GetExtension(sFileName).ToLower())
-        {
-            case ".jpg":
-            case ".jpeg":
-                tFormat = ImageFormat.Jpeg;
-                break;
-            case ".bmp":
-                tFormat = ImageFormat.Bmp;
-                break;
-            case ".tif":
-            case ".tiff":
-                tFormat = ImageFormat.Tiff;
-                break;
-            case ".gif":
-                tFormat = ImageFormat.Gif;
-                break;
-            default:
-                tFormat = ImageFormat.Png;
-                break;
-        } //switch
-
         try
         {
-            tBitmap.Save(sFileName, tFormat);
+            tBitmap.Save(sFileName, PicViewer.ClassPicture.GetImageFormatFromFileName(sFileName));
         } //try
         catch (Exception)
         {

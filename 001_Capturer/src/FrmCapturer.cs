@@ -268,7 +268,6 @@ namespace Capturer
         // auto capture on/off
         private void ChkAutoCapture_CheckedChanged(object sender, EventArgs e)
         {
-            TmrAutoCapture.Interval = m_tOptions.m_iAutoCaptureInterval;
             TmrAutoCapture.Enabled = ChkAutoCapture.Checked;
         }
 

@@ -234,7 +234,8 @@ namespace PicViewer
             }
         }
 
-        private static ImageFormat GetImageFormatFromFileName(string sFileName)
+        // png, jpg/jpeg, bmp, gif, tif/tiff from the extension; png for any other
+        public static ImageFormat GetImageFormatFromFileName(string sFileName)
         {
             string sExt = Path.GetExtension(sFileName).ToLower();
 
