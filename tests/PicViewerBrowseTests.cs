@@ -102,11 +102,11 @@ namespace Tests
         static readonly Queue<Func<Form, bool>> s_tAnswers = new Queue<Func<Form, bool>>();
         static System.Windows.Forms.Timer s_tAnswerTimer;
 
-        /// <summary>Queues an answer for the next modal form of type T. Kept here beside Ui.OnDialog, which
-        /// answers a form only once: the program shows one message box or file dialog several times.</summary>
-        static void OnModal<T>(Action<T> tAnswer, string sTypeName = null) where T : Form
+        /// <summary>Queues an answer for the topmost modal form once it is of type T; answers here and in
+        /// Ui.OnDialog wait for each other only through the forms they answer.</summary>
+        static void OnModal<T>(Action<T> tAnswer) where T : Form
         {
-            s_tAnswers.Enqueue(f => { if (!(f is T) || (sTypeName != null && f.GetType().Name != sTypeName)) return false; tAnswer((T)f); return true; });
+            s_tAnswers.Enqueue(f => { if (!(f is T)) return false; tAnswer((T)f); return true; });
             if (s_tAnswerTimer != null) return;
             s_tAnswerTimer = new System.Windows.Forms.Timer { Interval = 100 };
             s_tAnswerTimer.Tick += (o, e) =>
