@@ -262,7 +262,7 @@ namespace Tests
                 Assert.Equal(new[] { "big.png" }, Search(s, "*.png", false, "1000", "", null, null));
                 Assert.Equal(new[] { "deep.png", "small.png" }, Search(s, "*.png", true, "", "1000", null, null));
                 Assert.Equal(new[] { "old.jpg" }, Search(s, "*.*", true, null, null, new DateTime(2020, 5, 1), new DateTime(2020, 6, 1)));
-                Assert.Equal(new[] { "big.png", "deep.png", "small.png" }, Search(s, "*.*", true, null, null, new DateTime(2021, 1, 1), DateTime.Today.AddDays(1)));
+                Assert.Equal(new[] { "big.png", "deep.png", "small.png" }, Search(s, "*.*", true, null, null, DateTime.Today.AddDays(-7), DateTime.Today));
             });
         }
 

@@ -102,7 +102,7 @@ namespace Tests
 
         static string NewDir() { return Ui.NewDir(Ui.Home, "edit" + Guid.NewGuid().ToString("N").Substring(0, 8)); }
 
-        /// <summary>An uncompressed RGB TIFF of 8 x 8 pixels, one page per colour.</summary>
+        /// <summary>An uncompressed RGB (24-bit) TIFF of 90 x 90 pixels, one page per colour.</summary>
         static byte[] Tiff(params Color[] taPages)
         {
             MemoryStream tMS = new MemoryStream();
@@ -112,13 +112,13 @@ namespace Tests
             foreach (Color t in taPages)
             {
                 long lData = tMS.Position;
-                for (int i = 0; i < 64; i++) w.Write(new[] { t.R, t.G, t.B });
+                for (int i = 0; i < 8100; i++) w.Write(new[] { t.R, t.G, t.B });
                 long lBits = tMS.Position;
                 w.Write(new byte[] { 8, 0, 8, 0, 8, 0 });
                 long lIfd = tMS.Position;
                 tMS.Position = lNext; w.Write((int)lIfd); tMS.Position = lIfd;
-                int[,] iaTags = { { 256, 3, 1, 8 }, { 257, 3, 1, 8 }, { 258, 3, 3, (int)lBits }, { 259, 3, 1, 1 }, { 262, 3, 1, 2 },
-                    { 273, 4, 1, (int)lData }, { 277, 3, 1, 3 }, { 278, 3, 1, 8 }, { 279, 4, 1, 192 }, { 284, 3, 1, 1 } };
+                int[,] iaTags = { { 256, 3, 1, 90 }, { 257, 3, 1, 90 }, { 258, 3, 3, (int)lBits }, { 259, 3, 1, 1 }, { 262, 3, 1, 2 },
+                    { 273, 4, 1, (int)lData }, { 277, 3, 1, 3 }, { 278, 3, 1, 90 }, { 279, 4, 1, 24300 }, { 284, 3, 1, 1 } };
                 w.Write((short)10);
                 for (int i = 0; i < 10; i++) { w.Write((short)iaTags[i, 0]); w.Write((short)iaTags[i, 1]); w.Write(iaTags[i, 2]); w.Write(iaTags[i, 3]); }
                 lNext = tMS.Position;
@@ -514,6 +514,36 @@ namespace Tests
                 }
             });
             Assert.Equal(new[] { "0:FFFF0000", "1:FF0000FF", "2:FF00FF00", "2:FF00FF00", "1:FF0000FF" }, tlSteps);
+        }
+
+        [Fact]
+        public void TiffShowsOnScreenAtOriginSize()
+        {
+            string sDir = NewDir(), sOne = Path.Combine(sDir, "one.tif"), sPages = Path.Combine(sDir, "pages.tif");
+            File.WriteAllBytes(sOne, Tiff(Color.Red));
+            File.WriteAllBytes(sPages, Tiff(Color.Red, Color.Blue));
+            List<string> tlShown = new List<string>();
+            Ui.Run(() =>
+            {
+                FrmPicViewer m = NewMain();
+                m.FrmPicViewer_DragDrop(m, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { sOne, sPages }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Action tShown = () =>
+                {
+                    for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    PictureBox tBox = Ui.Get<PictureBox>(m.ActiveMdiChild, "ImgMain");
+                    using (Bitmap b = new Bitmap(1, 1))
+                    {
+                        using (Graphics g = Graphics.FromImage(b)) g.CopyFromScreen(tBox.PointToScreen(new Point(45, 45)), Point.Empty, b.Size);
+                        tlShown.Add(tBox.Width + ":" + At(b, 0, 0).ToString("X8"));
+                    }
+                };
+                foreach (string s in new[] { "MenZoomOrigin", "BtnNextFrame", "MenPrevious", "MenZoomOrigin" })
+                {
+                    Menu(m, s);
+                    if (s != "MenPrevious") tShown();
+                }
+            });
+            Assert.Equal(new[] { "90:FFFF0000", "90:FF0000FF", "90:FFFF0000" }, tlShown);
         }
 
         [Fact]

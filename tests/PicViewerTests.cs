@@ -360,6 +360,27 @@ namespace Tests
         }
 
         [Fact]
+        public void FolderPanelDocksOnEverySideWithAThinSplitter()
+        {
+            Func<FrmPicViewer, string> tDock = f =>
+            {
+                Splitter t = Ctl<Splitter>(f, "SptFolder");
+                return t.Dock + ":" + (t.Dock == DockStyle.Top || t.Dock == DockStyle.Bottom ? t.Height : t.Width);
+            };
+            List<string> tlDocks = new List<string>();
+            RunMain(f =>
+            {
+                foreach (string s in new[] { "MenFolderPositionTop", "MenFolderPositionRight", "MenFolderPositionBottom" })
+                {
+                    Menu(f, s);
+                    tlDocks.Add(tDock(f));
+                }
+            });
+            RunMain(f => tlDocks.Add(tDock(f)), true);
+            Assert.Equal(new[] { "Top:3", "Right:3", "Bottom:3", "Bottom:3" }, tlDocks);
+        }
+
+        [Fact]
         public void FolderListEditsOpensAndSavesFileLists()
         {
             string sDir = NewDir();

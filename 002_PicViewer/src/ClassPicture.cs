@@ -190,7 +190,8 @@ namespace PicViewer
         }
 
         // Loads a picture without locking the file; several frames (GIF, TIF) are kept as they are,
-        // a single frame becomes an editable 32-bit bitmap where needed.
+        // a single frame becomes an editable 32-bit bitmap where needed (libgdiplus leaves other formats,
+        // such as 24-bit, blank in a double-buffered picture box at their own size).
         public bool LoadFromFile(string sFileName)
         {
             Image tImage;
@@ -199,7 +200,7 @@ namespace PicViewer
             {
                 tImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(sFileName)));
                 SetImage(tImage);
-                if (ImageFrameCount <= 1 && (!UseImagePropertyItems || (tImage.PixelFormat & PixelFormat.Indexed) != 0))
+                if (ImageFrameCount <= 1 && (!UseImagePropertyItems || tImage.PixelFormat != PixelFormat.Format32bppArgb))
                 {
                     Bitmap tBitmap = new Bitmap(tImage);
                     if (UseImagePropertyItems)

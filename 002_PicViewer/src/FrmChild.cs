@@ -393,6 +393,8 @@ namespace PicViewer
                     {
                         m_iFrameCount = m_tPictureEdit.ImageFrameCount;
                         m_iFramePosition = 0;
+                        // Shows a 32-bit copy of the frame: libgdiplus leaves a 24-bit one blank at its own size.
+                        tImage = m_tPictureEdit.GetBitmap();
                     }
                     InitializePicture(tImage, sFileName, false, false, true);
                 }
@@ -516,7 +518,10 @@ namespace PicViewer
 
             try
             {
-                m_tPictureEdit.SetImage(ImgMain.Image);
+                if (!m_bEditingDisabled)
+                {
+                    m_tPictureEdit.SetImage(ImgMain.Image);
+                }
 
                 if (m_tOptions.m_bCreateBackupBeforeSaving)
                 {
@@ -1704,8 +1709,8 @@ namespace PicViewer
                 if (m_iFramePosition < (m_iFrameCount - 1))
                 {
                     m_iFramePosition++;
-                    ImgMain.Image.SelectActiveFrame(FrameDimension.Page, m_iFramePosition);
-                    ImgMain.Invalidate();
+                    m_tPictureEdit.GetImage().SelectActiveFrame(FrameDimension.Page, m_iFramePosition);
+                    ImgMain.Image = m_tPictureEdit.GetBitmap();
                 }
             }
             catch (Exception)
@@ -1725,8 +1730,8 @@ namespace PicViewer
                 if (m_iFramePosition > 0)
                 {
                     m_iFramePosition--;
-                    ImgMain.Image.SelectActiveFrame(FrameDimension.Page, m_iFramePosition);
-                    ImgMain.Invalidate();
+                    m_tPictureEdit.GetImage().SelectActiveFrame(FrameDimension.Page, m_iFramePosition);
+                    ImgMain.Image = m_tPictureEdit.GetBitmap();
                 }
             }
             catch (Exception)

@@ -865,6 +865,8 @@ namespace PicViewer
 		}
 		private void DockFolderPanel(DockStyle tDockStyle, bool bSizePanel)
 		{
+			// The splitter keeps its thickness whatever side it is docked to.
+			int iSplitterThickness = Math.Min(SptFolder.Width, SptFolder.Height);
 			this.PnlFolder.Dock = tDockStyle;
 			this.SptFolder.Dock = tDockStyle;
 
@@ -881,6 +883,7 @@ namespace PicViewer
 			}
 			if ( tDockStyle == DockStyle.Left || tDockStyle == DockStyle.Right )
 			{
+				SptFolder.Width = iSplitterThickness;
 				if ( PnlFolder.Width > ClientSize.Width * 0.7 )
 				{
 					PnlFolder.Width = (int)( ClientSize.Width * 0.3 );
@@ -888,6 +891,7 @@ namespace PicViewer
 			}
 			if ( tDockStyle == DockStyle.Top || tDockStyle == DockStyle.Bottom )
 			{
+				SptFolder.Height = iSplitterThickness;
 				if ( PnlFolder.Height > ClientSize.Height * 0.7 )
 				{
 					PnlFolder.Height = (int)( ClientSize.Height * 0.4 );

@@ -403,7 +403,7 @@ namespace PicViewer
                         Int32.TryParse(EdtCheckDateDayUntil.Text, out iTmpDay);
                         try
                         {
-                            sTmpDateUntil = new DateTime(iTmpYear, iTmpMonth, iTmpDay).ToString(ClassOptions.PICVIEW_DATETIME_FORMAT);
+                            sTmpDateUntil = new DateTime(iTmpYear, iTmpMonth, iTmpDay, 23, 59, 59).ToString(ClassOptions.PICVIEW_DATETIME_FORMAT);
                         }
                         catch (Exception)
                         {
