@@ -75,7 +75,9 @@ namespace PicViewer
                 string sExt = sPart.Trim().ToLower().TrimStart('*');
                 sExt = (sExt == "" || sExt == ".*") ? "*.*" : "*." + sExt.TrimStart('.');
                 if (sExt != "*." && !slExtensions.Contains(sExt))
+                {
                     slExtensions.Add(sExt);
+                }
             }
             return slExtensions.ToArray();
         }
@@ -90,7 +92,9 @@ namespace PicViewer
             StopScanning();
             m_tlFiles.Clear();
             if (string.IsNullOrEmpty(sFolder) || !Directory.Exists(sFolder))
+            {
                 return false;
+            }
 
             List<ClassDirectoryEntry> tlFound = new List<ClassDirectoryEntry>();
             List<string> slExtensions = new List<string>(m_slAllowedExtensions ?? new List<string>());
@@ -118,7 +122,9 @@ namespace PicViewer
         {
             string[] saFolders, saFiles;
             if (m_tlFound != tlFound)
+            {
                 return;
+            }
             m_sCurrentFolder = sFolder;
             try
             {
@@ -134,16 +140,22 @@ namespace PicViewer
 
             List<string> slPaths = new List<string>();
             if (bDirectories)
+            {
                 slPaths.AddRange(saFolders);
+            }
             foreach (string sFile in saFiles)
             {
                 if (IsAllowedFile(sFile, slExtensions))
+                {
                     slPaths.Add(sFile);
+                }
             }
             foreach (string sPath in slPaths)
             {
                 if (m_tlFound != tlFound)
+                {
                     return;
+                }
                 ClassDirectoryEntry tEntry = new ClassDirectoryEntry(sPath);
                 lock (tlFound)
                     tlFound.Add(tEntry);
@@ -153,7 +165,9 @@ namespace PicViewer
                 foreach (string sSubFolder in saFolders)
                 {
                     if ((File.GetAttributes(sSubFolder) & FileAttributes.ReparsePoint) == 0)
+                    {
                         ScanFolder(sSubFolder, tlFound, slExtensions, bSubFolders, bDirectories);
+                    }
                 }
             }
         }
@@ -163,7 +177,9 @@ namespace PicViewer
         {
             List<ClassDirectoryEntry> tlFound = m_tlFound;
             if (tlFound == null)
+            {
                 return;
+            }
             lock (tlFound)
             {
                 m_tlFiles.AddRange(tlFound);
@@ -188,7 +204,9 @@ namespace PicViewer
         public string AddPathSeparator(string sPath)
         {
             if (string.IsNullOrEmpty(sPath) || sPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
                 return sPath;
+            }
             return sPath + Path.DirectorySeparatorChar;
         }
 
@@ -214,18 +232,24 @@ namespace PicViewer
             try
             {
                 if (bCreateFolder)
+                {
                     Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(sDestination)));
+                }
                 if (Directory.Exists(sSource))
                 {
                     if (!bMove || File.Exists(sDestination) || Directory.Exists(sDestination))
+                    {
                         return false;
+                    }
                     Directory.Move(sSource, sDestination);
                     return true;
                 }
                 if (File.Exists(sDestination))
                 {
                     if (!bOverwrite)
+                    {
                         return false;
+                    }
                     DeleteFile(sDestination, true);
                 }
                 if (bMove && !bShredSource)
@@ -235,7 +259,9 @@ namespace PicViewer
                 }
                 File.Copy(sSource, sDestination, bOverwrite);
                 if (bMove)
+                {
                     return ShredFile(sSource, CLASSDIR_BLOCKSIZE_DEF, CLASSDIR_SHREDITERATIONS_DEF, true, true);
+                }
                 return true;
             }
             catch (Exception)
@@ -250,7 +276,9 @@ namespace PicViewer
             try
             {
                 if (bForce)
+                {
                     File.SetAttributes(sFileName, FileAttributes.Normal);
+                }
                 File.Delete(sFileName);
                 return !File.Exists(sFileName);
             }
@@ -282,7 +310,9 @@ namespace PicViewer
         public bool RecycleFile(string sFileName, bool bShowDialog)
         {
             if (!IsWindows())
+            {
                 return MoveToTrash(sFileName);
+            }
             try
             {
                 FileSystem.DeleteFile(sFileName, bShowDialog ? UIOption.AllDialogs : UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
@@ -297,7 +327,9 @@ namespace PicViewer
         public bool RecycleDirectory(string sPath)
         {
             if (!IsWindows())
+            {
                 return MoveToTrash(sPath);
+            }
             try
             {
                 FileSystem.DeleteDirectory(sPath, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
@@ -319,7 +351,9 @@ namespace PicViewer
                 string sFullPath = Path.GetFullPath(sPath).TrimEnd(Path.DirectorySeparatorChar);
                 string sTrash = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
                 if (string.IsNullOrEmpty(sTrash))
+                {
                     sTrash = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local", "share");
+                }
                 sTrash = Path.Combine(sTrash, "Trash");
                 Directory.CreateDirectory(Path.Combine(sTrash, "files"));
                 Directory.CreateDirectory(Path.Combine(sTrash, "info"));
@@ -328,9 +362,13 @@ namespace PicViewer
                 foreach (byte b in Encoding.UTF8.GetBytes(sFullPath))
                 {
                     if ((b >= 'a' && b <= 'z') || (b >= 'A' && b <= 'Z') || (b >= '0' && b <= '9') || "/-_.~".IndexOf((char)b) >= 0)
+                    {
                         sbPath.Append((char)b);
+                    }
                     else
+                    {
                         sbPath.Append('%').Append(b.ToString("X2"));
+                    }
                 }
                 string sInfo = "[Trash Info]\nPath=" + sbPath + "\nDeletionDate=" + DateTime.Now.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "\n";
 
@@ -341,7 +379,9 @@ namespace PicViewer
                     string sTarget = Path.Combine(Path.Combine(sTrash, "files"), sTry);
                     string sInfoFile = Path.Combine(Path.Combine(sTrash, "info"), sTry + ".trashinfo");
                     if (File.Exists(sTarget) || Directory.Exists(sTarget) || File.Exists(sInfoFile))
+                    {
                         continue;
+                    }
                     using (FileStream tStream = new FileStream(sInfoFile, FileMode.CreateNew, FileAccess.Write))
                     {
                         byte[] baInfo = Encoding.UTF8.GetBytes(sInfo);
@@ -349,16 +389,22 @@ namespace PicViewer
                     }
                     sCreatedInfo = sInfoFile;
                     if (Directory.Exists(sFullPath))
+                    {
                         Directory.Move(sFullPath, sTarget);
+                    }
                     else
+                    {
                         File.Move(sFullPath, sTarget);
+                    }
                     return true;
                 }
             }
             catch (Exception)
             {
                 if (sCreatedInfo != null)
+                {
                     File.Delete(sCreatedInfo);
+                }
                 return false;
             }
         }
@@ -370,7 +416,9 @@ namespace PicViewer
             try
             {
                 if (!File.Exists(sFileName))
+                {
                     return false;
+                }
                 File.SetAttributes(sFileName, FileAttributes.Normal);
                 byte[] baBlock = new byte[Math.Max(iBlockSize, 512)];
                 using (RandomNumberGenerator tRandom = RandomNumberGenerator.Create())
@@ -388,7 +436,9 @@ namespace PicViewer
                         tStream.Flush(true);
                     }
                     if (bDelete)
+                    {
                         tStream.SetLength(0);
+                    }
                 }
                 if (bRename)
                 {
@@ -397,7 +447,9 @@ namespace PicViewer
                     sFileName = sNewName;
                 }
                 if (bDelete)
+                {
                     File.Delete(sFileName);
+                }
                 return true;
             }
             catch (Exception)

@@ -126,16 +126,24 @@ namespace PicViewer
         public void Dispose()
         {
             if (m_tImage != null)
+            {
                 m_tImage.Dispose();
+            }
             m_tImage = null;
             if (ForegroundPen != null)
+            {
                 ForegroundPen.Dispose();
+            }
             ForegroundPen = null;
             if (BackgroundBrush != null)
+            {
                 BackgroundBrush.Dispose();
+            }
             BackgroundBrush = null;
             if (TextBrush != null)
+            {
                 TextBrush.Dispose();
+            }
             TextBrush = null;
             SetFrameInfo();
             CollectGarbage();
@@ -155,16 +163,24 @@ namespace PicViewer
             ImageFrameCount = 0;
             ImageFrameType = FrameType.None;
             if (!ImageIsValid())
+            {
                 return;
+            }
             ImageFrameCount = 1;
             try
             {
                 if (m_tImage.RawFormat.Equals(ImageFormat.Tiff))
+                {
                     ImageFrameType = FrameType.Tif;
+                }
                 else if (m_tImage.RawFormat.Equals(ImageFormat.Gif))
+                {
                     ImageFrameType = FrameType.Gif;
+                }
                 if (ImageFrameType != FrameType.None)
+                {
                     ImageFrameCount = m_tImage.GetFrameCount(ImageFrameType == FrameType.Tif ? FrameDimension.Page : FrameDimension.Time);
+                }
             }
             catch (Exception)
             { }
@@ -185,7 +201,9 @@ namespace PicViewer
         public Bitmap GetBitmap()
         {
             if (!ImageIsValid())
+            {
                 return null;
+            }
             return new Bitmap(m_tImage);
         }
 
@@ -204,13 +222,17 @@ namespace PicViewer
                 {
                     Bitmap tBitmap = new Bitmap(tImage);
                     if (UseImagePropertyItems)
+                    {
                         try
                         {
                             foreach (PropertyItem tItem in tImage.PropertyItems)
+                            {
                                 tBitmap.SetPropertyItem(tItem);
+                            }
                         }
                         catch (Exception)
                         { }
+                    }
                     tImage.Dispose();
                     SetImage(tBitmap);
                 }
@@ -241,13 +263,21 @@ namespace PicViewer
             string sExt = Path.GetExtension(sFileName).ToLower();
 
             if (sExt == CPC_EXTENSION_JPG || sExt == CPC_EXTENSION_JPG2)
+            {
                 return ImageFormat.Jpeg;
+            }
             if (sExt == CPC_EXTENSION_BMP)
+            {
                 return ImageFormat.Bmp;
+            }
             if (sExt == CPC_EXTENSION_GIF)
+            {
                 return ImageFormat.Gif;
+            }
             if (sExt == CPC_EXTENSION_TIF || sExt == CPC_EXTENSION_TIF2)
+            {
                 return ImageFormat.Tiff;
+            }
             return ImageFormat.Png;
         }
 
@@ -258,7 +288,9 @@ namespace PicViewer
             Image tImage = m_tImage;
 
             if (!ImageIsValid())
+            {
                 return false;
+            }
             try
             {
                 ImageFormat tFormat = GetImageFormatFromFileName(sFileName);
@@ -267,7 +299,9 @@ namespace PicViewer
                 {
                     tImage = new Bitmap(m_tImage);
                     if (UseTransparency && !tFormat.Equals(ImageFormat.Jpeg) && !tFormat.Equals(ImageFormat.Bmp))
+                    {
                         ((Bitmap)tImage).MakeTransparent(TransparentColor);
+                    }
                 }
                 if (tFormat.Equals(ImageFormat.Jpeg))
                 {
@@ -277,7 +311,9 @@ namespace PicViewer
                     tImage.Save(sFileName, tCodec, tParams);
                 }
                 else
+                {
                     tImage.Save(sFileName, tFormat);
+                }
                 return true;
             }
             catch (Exception)
@@ -287,7 +323,9 @@ namespace PicViewer
             finally
             {
                 if (tImage != m_tImage)
+                {
                     tImage.Dispose();
+                }
             }
         }
 
@@ -302,7 +340,9 @@ namespace PicViewer
             bool bResult = false;
 
             if (iWidth <= 0 || iHeight <= 0)
+            {
                 return false;
+            }
             tBitmap = new Bitmap(iWidth, iHeight, PixelFormat.Format32bppArgb);
             try
             {
@@ -313,7 +353,9 @@ namespace PicViewer
                     {
                         Rectangle tRect = GetFitRectangle(tSource.Size, iWidth, iHeight);
                         if (!bRaw)
+                        {
                             tThumb = tSource.GetThumbnailImage(tRect.Width, tRect.Height, null, IntPtr.Zero);
+                        }
                         tGraphics.InterpolationMode = bRaw ? InterpolationMode.HighQualityBicubic : InterpolationMode.Bilinear;
                         tGraphics.DrawImage(tThumb ?? tSource, tRect);
                         bResult = true;
@@ -325,7 +367,9 @@ namespace PicViewer
                 bResult = false;
             }
             if (tThumb != null)
+            {
                 tThumb.Dispose();
+            }
             SetImage(tBitmap);
             return bResult;
         }
@@ -355,7 +399,9 @@ namespace PicViewer
         public bool ClearPicture(Color tColor)
         {
             if (!ImageIsValid())
+            {
                 return false;
+            }
             try
             {
                 using (Graphics tGraphics = Graphics.FromImage(m_tImage))
@@ -373,7 +419,9 @@ namespace PicViewer
         private bool DrawToNewImage(int iWidth, int iHeight, Rectangle tDest, bool bHighQuality)
         {
             if (!ImageIsValid() || iWidth <= 0 || iHeight <= 0)
+            {
                 return false;
+            }
             try
             {
                 Bitmap tBitmap = new Bitmap(iWidth, iHeight, PixelFormat.Format32bppArgb);
@@ -399,7 +447,9 @@ namespace PicViewer
         public bool Resize(int iWidth, int iHeight, bool bHighQuality, bool bKeepAspect)
         {
             if (!ImageIsValid())
+            {
                 return false;
+            }
             return DrawToNewImage(iWidth, iHeight, bKeepAspect ? GetFitRectangle(m_tImage.Size, iWidth, iHeight) : new Rectangle(0, 0, iWidth, iHeight), bHighQuality);
         }
 
@@ -408,14 +458,18 @@ namespace PicViewer
         public bool Crop(int iLeft, int iTop, int iWidth, int iHeight)
         {
             if (!ImageIsValid())
+            {
                 return false;
+            }
             return DrawToNewImage(iWidth, iHeight, new Rectangle(iLeft, iTop, m_tImage.Width, m_tImage.Height), false);
         }
 
         public bool RotateFlip(RotateFlipType tType)
         {
             if (!ImageIsValid())
+            {
                 return false;
+            }
             try
             {
                 // Rotates in place; the X flip (bit 4 of the type) is drawn mirrored, since
@@ -443,7 +497,9 @@ namespace PicViewer
         public bool Combine(Bitmap tBitmap, CombinePosition tPosition)
         {
             if (!ImageIsValid() || tBitmap == null)
+            {
                 return false;
+            }
             try
             {
                 Image tOld = m_tImage;
@@ -505,7 +561,9 @@ namespace PicViewer
         public Bitmap GetBitmapFromRectangle(Rectangle tRect)
         {
             if (!ImageIsValid() || tRect.Width <= 0 || tRect.Height <= 0)
+            {
                 return null;
+            }
             Bitmap tBitmap = new Bitmap(tRect.Width, tRect.Height, PixelFormat.Format32bppArgb);
             using (Graphics tGraphics = Graphics.FromImage(tBitmap))
                 tGraphics.DrawImage(m_tImage, new Rectangle(0, 0, tRect.Width, tRect.Height), tRect, GraphicsUnit.Pixel);
@@ -516,10 +574,14 @@ namespace PicViewer
         public Bitmap GetBitmapFromPath(GraphicsPath tPath)
         {
             if (!ImageIsValid() || tPath == null)
+            {
                 return null;
+            }
             Rectangle tRect = Rectangle.Round(tPath.GetBounds());
             if (tRect.Width <= 0 || tRect.Height <= 0)
+            {
                 return null;
+            }
             Bitmap tBitmap = new Bitmap(tRect.Width, tRect.Height, PixelFormat.Format32bppArgb);
             using (Graphics tGraphics = Graphics.FromImage(tBitmap))
             using (GraphicsPath tLocal = (GraphicsPath)tPath.Clone())
@@ -537,7 +599,9 @@ namespace PicViewer
         {
             tColor = Color.Empty;
             if (!ImageIsValid() || tPoint.X < 0 || tPoint.Y < 0 || tPoint.X >= m_tImage.Width || tPoint.Y >= m_tImage.Height)
+            {
                 return false;
+            }
             using (Bitmap tBitmap = new Bitmap(m_tImage))
                 tColor = Color.FromArgb(tBitmap.GetPixel(tPoint.X, tPoint.Y).ToArgb() | unchecked((int)0xFF000000));
             return true;
@@ -547,14 +611,18 @@ namespace PicViewer
         {
             Color tColor;
             if (GetColorFromPoint(tPoint, out tColor))
+            {
                 ForegroundColor = tColor;
+            }
         }
 
         public void SetBackgroundColorFromPoint(PointCoord tPoint)
         {
             Color tColor;
             if (GetColorFromPoint(tPoint, out tColor))
+            {
                 BackgroundColor = tColor;
+            }
         }
 
         // Splits the picture into iXParts x iYParts pieces, row by row; the last ones take the rest.
@@ -562,11 +630,17 @@ namespace PicViewer
         {
             List<int> tlX = new List<int>(), tlY = new List<int>();
             if (!ImageIsValid() || iXParts < 1 || iYParts < 1)
+            {
                 return new List<Bitmap>();
+            }
             for (int i = 0; i <= iXParts; i++)
+            {
                 tlX.Add(m_tImage.Width * i / iXParts);
+            }
             for (int i = 0; i <= iYParts; i++)
+            {
                 tlY.Add(m_tImage.Height * i / iYParts);
+            }
             return SplitAt(tlX, tlY);
         }
 
@@ -575,11 +649,17 @@ namespace PicViewer
         {
             List<int> tlX = new List<int>(), tlY = new List<int>();
             if (!ImageIsValid() || iWidth < 1 || iHeight < 1)
+            {
                 return new List<Bitmap>();
+            }
             for (int i = 0; i < m_tImage.Width; i += iWidth)
+            {
                 tlX.Add(i);
+            }
             for (int i = 0; i < m_tImage.Height; i += iHeight)
+            {
                 tlY.Add(i);
+            }
             tlX.Add(m_tImage.Width);
             tlY.Add(m_tImage.Height);
             return SplitAt(tlX, tlY);
@@ -589,7 +669,9 @@ namespace PicViewer
         public List<Bitmap> Split(Rectangle tRect)
         {
             if (!ImageIsValid())
+            {
                 return new List<Bitmap>();
+            }
             tRect.Intersect(new Rectangle(0, 0, m_tImage.Width, m_tImage.Height));
             return SplitAt(new List<int> { 0, tRect.Left, tRect.Right, m_tImage.Width }, new List<int> { 0, tRect.Top, tRect.Bottom, m_tImage.Height });
         }
@@ -598,9 +680,15 @@ namespace PicViewer
         {
             List<Bitmap> tlBitmaps = new List<Bitmap>();
             for (int y = 0; y < tlY.Count - 1; y++)
+            {
                 for (int x = 0; x < tlX.Count - 1; x++)
+                {
                     if (tlX[x + 1] > tlX[x] && tlY[y + 1] > tlY[y])
+                    {
                         tlBitmaps.Add(GetBitmapFromRectangle(new Rectangle(tlX[x], tlY[y], tlX[x + 1] - tlX[x], tlY[y + 1] - tlY[y])));
+                    }
+                }
+            }
             return tlBitmaps;
         }
 
@@ -631,7 +719,9 @@ namespace PicViewer
             finally
             {
                 if (tForm != null)
+                {
                     tForm.WindowState = tState;
+                }
             }
         }
 
@@ -678,14 +768,18 @@ namespace PicViewer
         public void SaveToClipboardFromBitmap(Bitmap tBitmap)
         {
             if (tBitmap != null)
+            {
                 Clipboard.SetImage(tBitmap);
+            }
         }
 
         // Puts the bitmap on the clipboard as text: its PNG bytes in Base64.
         public void SaveToClipboardTextFromBitmap(Bitmap tBitmap)
         {
             if (tBitmap == null)
+            {
                 return;
+            }
             using (MemoryStream tMS = new MemoryStream())
             {
                 tBitmap.Save(tMS, ImageFormat.Png);
@@ -698,7 +792,9 @@ namespace PicViewer
             try
             {
                 if (!ImageIsValid())
+                {
                     return false;
+                }
                 using (Bitmap tBitmap = new Bitmap(m_tImage))
                     SaveToClipboardTextFromBitmap(tBitmap);
                 return true;
