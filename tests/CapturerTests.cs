@@ -207,7 +207,7 @@ namespace Tests
                 Ui.Get<CheckBox>(f, "ChkKeyboardShift").Checked = false;
                 Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.F5 | Keys.Control | Keys.Shift));
                 Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.F6 | Keys.Control));
-                tWrong = f.GetCapturedImage();
+                tWrong = Preview(f);
                 Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.F5 | Keys.Control));
                 tRight = Preview(f);
             });

@@ -768,7 +768,7 @@ namespace Tests
             Assert.True(d.m_tlFiles[0].FileSize > 0);
             Assert.False(d.StartScanning(Path.Combine(sDir, "none")));
             Assert.Empty(d.m_tlFiles);
-            // copy, no overwrite without leave, move, shred-move, delete and recycle
+            // copy, no overwrite without leave, move, shred-move, delete a file and a folder (as outside Windows)
             string sCopy = Path.Combine(sDir, "new", "copy.png");
             Assert.True(d.CopyFile(sA, sCopy, false, true, false, false));
             Assert.False(d.CopyFile(sA, sCopy, false, false, false, false));
@@ -781,11 +781,7 @@ namespace Tests
             Assert.Equal(File.ReadAllBytes(sA), File.ReadAllBytes(sCopy));
             Assert.Single(Directory.GetFiles(Path.Combine(sDir, "new")));
             Assert.True(d.DeleteFile(sCopy, true));
-            Assert.True(d.RecycleFile(sA, false));
-            Assert.False(File.Exists(sA));
-            Assert.True(File.Exists(Path.Combine(Ui.Home, ".local", "share", "Trash", "info", "a.png.trashinfo")) ||
-                Directory.GetFiles(Path.Combine(Ui.Home, ".local", "share", "Trash", "info"), "a.png.*").Length > 0);
-            Assert.True(d.RecycleDirectory(sSub));
+            Assert.True(d.DeleteDirectory(sSub, true));
             Assert.False(Directory.Exists(sSub));
         }
 

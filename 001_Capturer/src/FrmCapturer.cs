@@ -395,21 +395,6 @@ namespace Capturer
         }
 
         /// <summary>
-        /// Select the list entry of a window
-        /// </summary>
-        /// <returns>true if the window is in the list</returns>
-        public bool SelectWindow(IntPtr hWnd)
-        {
-            foreach (ListViewItem tItem in LisWindows.Items)
-            {
-                tItem.Selected = ((IntPtr)tItem.Tag == hWnd);
-                if (tItem.Selected)
-                    return true;
-            }
-            return false;
-        }
-
-        /// <summary>
         /// Rectangle of CaptureMode.Rectangle, in screen coordinates
         /// </summary>
         public Rectangle GetDefinedRectangle()
@@ -424,14 +409,6 @@ namespace Capturer
             m_tOptions.m_iDefineRectangleTop = tRect.Top;
             m_tOptions.m_iDefineRectangleWidth = tRect.Width;
             m_tOptions.m_iDefineRectangleHeight = tRect.Height;
-        }
-
-        /// <summary>
-        /// Last captured image, null before the first capture
-        /// </summary>
-        public Bitmap GetCapturedImage()
-        {
-            return m_tBitmap;
         }
 
         private void SetPreview(Bitmap tBitmap)

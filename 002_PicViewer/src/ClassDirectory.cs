@@ -5,7 +5,7 @@
  * the callers' timers on the UI thread, moves what was found into m_tlFiles. So m_tlFiles is only
  * ever touched by the UI thread, and the callers may read and RemoveAt it without a lock.
  * StopScanning hands over what was found so far and lets the thread end. Recycling uses the
- * Windows recycle bin, elsewhere the freedesktop trash (~/.local/share/Trash/files + info).
+ * Windows recycle bin (the callers delete outside Windows).
  * ClassDirectoryEntry holds name, type, size, date and kind of one path, read when created.
  */
 using System;
@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
-using System.Text;
 using System.Threading;
 using Microsoft.VisualBasic.FileIO;
 
@@ -42,8 +41,6 @@ namespace PicViewer
     public class ClassDirectory
     {
         public static int CLASSDIR_BLOCKSIZE_DEF = 65536;                   // bytes written at once when shredding
-        public static string CLASSDIR_DRIVEFILENAME_DEF = "shred{0:000000}.tmp"; // names of the files that fill a drive
-        public static long CLASSDIR_DRIVEFILESIZE_DEF = 100L * 1024 * 1024; // size of one such file
         public static int CLASSDIR_SHREDITERATIONS_DEF = 3;                 // overwrite passes
 
         public List<string> m_slAllowedExtensions = new List<string>();     // "*.png" ..., empty or "*.*" = all files
@@ -301,18 +298,9 @@ namespace PicViewer
             }
         }
 
-        private static bool IsWindows()
-        {
-            return Environment.OSVersion.Platform != PlatformID.Unix && Environment.OSVersion.Platform != PlatformID.MacOSX;
-        }
-
         // bShowDialog lets Windows show its confirmation and progress dialogs.
         public bool RecycleFile(string sFileName, bool bShowDialog)
         {
-            if (!IsWindows())
-            {
-                return MoveToTrash(sFileName);
-            }
             try
             {
                 FileSystem.DeleteFile(sFileName, bShowDialog ? UIOption.AllDialogs : UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
@@ -326,10 +314,6 @@ namespace PicViewer
 
         public bool RecycleDirectory(string sPath)
         {
-            if (!IsWindows())
-            {
-                return MoveToTrash(sPath);
-            }
             try
             {
                 FileSystem.DeleteDirectory(sPath, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
@@ -337,74 +321,6 @@ namespace PicViewer
             }
             catch (Exception)
             {
-                return false;
-            }
-        }
-
-        // freedesktop.org trash: the file goes to Trash/files/<name>, Trash/info/<name>.trashinfo
-        // keeps its original path (URL-encoded) and the deletion date.
-        private bool MoveToTrash(string sPath)
-        {
-            string sCreatedInfo = null;
-            try
-            {
-                string sFullPath = Path.GetFullPath(sPath).TrimEnd(Path.DirectorySeparatorChar);
-                string sTrash = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-                if (string.IsNullOrEmpty(sTrash))
-                {
-                    sTrash = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local", "share");
-                }
-                sTrash = Path.Combine(sTrash, "Trash");
-                Directory.CreateDirectory(Path.Combine(sTrash, "files"));
-                Directory.CreateDirectory(Path.Combine(sTrash, "info"));
-
-                StringBuilder sbPath = new StringBuilder();
-                foreach (byte b in Encoding.UTF8.GetBytes(sFullPath))
-                {
-                    if ((b >= 'a' && b <= 'z') || (b >= 'A' && b <= 'Z') || (b >= '0' && b <= '9') || "/-_.~".IndexOf((char)b) >= 0)
-                    {
-                        sbPath.Append((char)b);
-                    }
-                    else
-                    {
-                        sbPath.Append('%').Append(b.ToString("X2"));
-                    }
-                }
-                string sInfo = "[Trash Info]\nPath=" + sbPath + "\nDeletionDate=" + DateTime.Now.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "\n";
-
-                string sName = Path.GetFileName(sFullPath);
-                for (int i = 1; ; i++)
-                {
-                    string sTry = (i == 1) ? sName : sName + "." + i.ToString();
-                    string sTarget = Path.Combine(Path.Combine(sTrash, "files"), sTry);
-                    string sInfoFile = Path.Combine(Path.Combine(sTrash, "info"), sTry + ".trashinfo");
-                    if (File.Exists(sTarget) || Directory.Exists(sTarget) || File.Exists(sInfoFile))
-                    {
-                        continue;
-                    }
-                    using (FileStream tStream = new FileStream(sInfoFile, FileMode.CreateNew, FileAccess.Write))
-                    {
-                        byte[] baInfo = Encoding.UTF8.GetBytes(sInfo);
-                        tStream.Write(baInfo, 0, baInfo.Length);
-                    }
-                    sCreatedInfo = sInfoFile;
-                    if (Directory.Exists(sFullPath))
-                    {
-                        Directory.Move(sFullPath, sTarget);
-                    }
-                    else
-                    {
-                        File.Move(sFullPath, sTarget);
-                    }
-                    return true;
-                }
-            }
-            catch (Exception)
-            {
-                if (sCreatedInfo != null)
-                {
-                    File.Delete(sCreatedInfo);
-                }
                 return false;
             }
         }
