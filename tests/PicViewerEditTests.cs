@@ -143,8 +143,9 @@ namespace Tests
                     CheckBox tFormat = Ui.Get<CheckBox>(f, "ChkFormat");
                     tFormat.Checked = true;
                     Ui.Call(f, "ChkFormat_Click", tFormat, EventArgs.Empty);
-                    Ui.Get<ComboBox>(f, "CbbWidth").Text = "40";
+                    Ui.Get<ComboBox>(f, "CbbWidth").Text = "64";
                     sHeight = Ui.Get<ComboBox>(f, "CbbHeight").Text;
+                    Ui.Get<ComboBox>(f, "CbbFormat").SelectedIndex = 3;
                     Ui.Get<Panel>(f, "PnlBackgroundColor").BackColor = Color.Navy;
                     Ui.Click(f, "BtnOK");
                 });
@@ -156,8 +157,8 @@ namespace Tests
                 iChildren = m.MdiChildren.Length;
                 tShot = Pic((FrmChild)m.ActiveMdiChild).Size;
             });
-            Assert.Equal("30", sHeight);
-            Assert.Equal(new Size(40, 30), tNew);
+            Assert.Equal("48", sHeight);
+            Assert.Equal(new Size(64, 36), tNew);
             Assert.Equal(Color.Navy.ToArgb(), iColour);
             Assert.Equal(2, iChildren);
             Assert.Equal(SystemInformation.VirtualScreen.Size, tShot);
@@ -418,23 +419,65 @@ namespace Tests
         }
 
         [Fact]
+        public void EffectsReachTheLastRowAndColumnAndReliefStaysDark()
+        {
+            int iSwapped = 0, iInverted = 0, iRelief = 0;
+            Ui.Run(() =>
+            {
+                FrmPicViewer m = NewMain();
+                FrmChild c = NewPicture(m, 40, 30, Color.Red);
+                Menu(m, "MenEffectSwapColors");
+                iSwapped = At(Pic(c), 39, 29);
+                Clear(c, Color.Red);
+                Menu(m, "MenEffectInvertAlpha");
+                iInverted = At(Pic(c), 39, 29);
+                // red at (19, 14) before white at (20, 15): green and blue fall below 0
+                Quarters(c);
+                Menu(m, "MenEffectRelief");
+                iRelief = At(Pic(c), 19, 14);
+            });
+            Assert.Equal(BLUE, iSwapped);
+            Assert.Equal(0, iInverted);
+            Assert.Equal(unchecked((int)0xFF800000), iRelief);
+        }
+
+        [Fact]
+        public void ShapeSelectionNeedsBothCorners()
+        {
+            bool bDrawable = true;
+            Ui.Run(() =>
+            {
+                FrmPicViewer m = NewMain();
+                FrmChild c = NewPicture(m, 40, 30, Color.Red);
+                Menu(m, "BtnEditSelectionRectangle");
+                Ui.Get<ClassPictureEdit.MouseCoords>(c.m_tPictureEdit, "m_tObjectCoords").MouseDown.Assign(10, 10);
+                bDrawable = c.m_tPictureEdit.IsSelectionDrawable(ClassPictureEdit.ToolType.SelectionRectangle);
+            });
+            Assert.False(bDrawable);
+        }
+
+        [Fact]
         public void EffectDialogsChangeThePicture()
         {
             string sDir = NewDir();
             List<Size> tlSizes = new List<Size>();
-            int iExtendCorner = 0, iBrightSlider = 0, iBright = 0, iScaled = 0, iMatrix = 0, iSplitChildren = 0;
+            int iSizeCorner = 0, iExtendCorner = 0, iBrightSlider = 0, iBright = 0, iScaled = 0, iMatrix = 0, iSplitChildren = 0;
             Size tSplit = Size.Empty;
             Ui.Run(() =>
             {
                 FrmPicViewer m = NewMain();
                 FrmChild c = NewPicture(m, 40, 30, Color.FromArgb(100, 100, 100));
-                Ui.OnDialog<FrmEffectSize>(f => { Ui.Get<ComboBox>(f, "CbbWidth").Text = "20"; Ui.Click(f, "BtnOK"); });
+                Ui.OnDialog<FrmEffectSize>(f => { Ui.Get<ComboBox>(f, "CbbWidth").Text = "120"; Ui.Click(f, "BtnOK"); });
                 Menu(m, "MenEffectChangeSize");
                 tlSizes.Add(Pic(c).Size);
+                iSizeCorner = At(Pic(c), 0, 0);
                 Ui.OnDialog<FrmEffectExtend>(f => { Ui.Get<ToolStripMenuItem>(f, "MenExtendBy5Pecrent").PerformClick(); Ui.Click(f, "BtnOK"); });
                 Menu(m, "MenEffectExtend");
                 tlSizes.Add(Pic(c).Size);
                 iExtendCorner = At(Pic(c), 0, 0);
+                Ui.OnDialog<FrmEffectExtend>(f => { Ui.Get<ToolStripMenuItem>(f, "MenShrinkBy5Percent").PerformClick(); Ui.Click(f, "BtnOK"); });
+                Menu(m, "MenEffectExtend");
+                tlSizes.Add(Pic(c).Size);
                 Ui.OnDialog<FrmEffectRotate>(f => { Ui.Get<ComboBox>(f, "CbbRotationAngle").Text = "90"; Ui.Click(f, "BtnOK"); });
                 Menu(m, "MenEffectRotate");
                 tlSizes.Add(Pic(c).Size);
@@ -477,7 +520,9 @@ namespace Tests
                 Drag(c, 10, 10, 30, 20);
                 tSplitToFile(2, "", "", "sel.png");
             });
-            Assert.Equal(new[] { new Size(20, 15), new Size(22, 17), new Size(17, 22) }, tlSizes);
+            // the percent presets take the width for left and right, the height for top and bottom
+            Assert.Equal(new[] { new Size(120, 90), new Size(132, 98), new Size(120, 90), new Size(90, 120) }, tlSizes);
+            Assert.Equal(unchecked((int)0xFF646464), iSizeCorner);
             Assert.Equal(WHITE, iExtendCorner);
             Assert.Equal(50, iBrightSlider);
             Assert.Equal(unchecked((int)0xFFE3E3E3), iBright);

@@ -429,7 +429,22 @@ namespace PicViewer
                 {
                     tGraphics.Clear(BackgroundColor);
                     tGraphics.InterpolationMode = bHighQuality ? InterpolationMode.HighQualityBicubic : InterpolationMode.Bilinear;
-                    tGraphics.DrawImage(m_tImage, tDest);
+                    // The edge pixels are repeated one pixel outwards, so that the scaling reads them
+                    // there and not the background.
+                    Rectangle tInner = new Rectangle(1, 1, m_tImage.Width, m_tImage.Height);
+                    using (Bitmap tPadded = new Bitmap(m_tImage.Width + 2, m_tImage.Height + 2, PixelFormat.Format32bppArgb))
+                    {
+                        using (Graphics tPadGraphics = Graphics.FromImage(tPadded))
+                        {
+                            tPadGraphics.InterpolationMode = InterpolationMode.NearestNeighbor;
+                            tPadGraphics.PixelOffsetMode = PixelOffsetMode.Half;
+                            tPadGraphics.DrawImage(m_tImage, new Rectangle(0, 0, tPadded.Width, tPadded.Height));
+                            tPadGraphics.SetClip(tInner);
+                            tPadGraphics.Clear(Color.Transparent);
+                            tPadGraphics.DrawImage(m_tImage, tInner);
+                        }
+                        tGraphics.DrawImage(tPadded, tDest, tInner, GraphicsUnit.Pixel);
+                    }
                 }
                 SetImage(tBitmap);
                 CollectGarbage();

@@ -2262,7 +2262,7 @@ namespace PicViewer
         /// <returns>True, if valid selection found</returns>
         public bool IsSelectionDrawable(ToolType tToolType)
         {
-            // Shape selections need the object's top-left corner to be set. The freehand selection
+            // Shape selections need both of the object's corners to be set. The freehand selection
             // needs at least one recorded point instead.
             if (!IsToolTypeSelection(tToolType))
             {
@@ -2270,7 +2270,7 @@ namespace PicViewer
             }
             if (tToolType != ToolType.SelectionFreeHand)
             {
-                if (m_tObjectCoords.MouseDown.IsEmpty || m_tObjectCoords.MouseDown.IsEmpty)
+                if (m_tObjectCoords.MouseDown.IsEmpty || m_tObjectCoords.MouseUp.IsEmpty)
                 {
                     return false;
                 }

@@ -524,11 +524,11 @@ namespace PicViewer
                     for (int x = 0; x < tBitmapData.Width - 1; ++x)
                     {
                         // Blue
-                        pByte1[x * iOffset] = (byte)Math.Min(pByte1[x * iOffset] - pByte2[(x + 1) * iOffset] + 128, 255);
+                        pByte1[x * iOffset] = (byte)Math.Max(Math.Min(pByte1[x * iOffset] - pByte2[(x + 1) * iOffset] + 128, 255), 0);
                         // Green
-                        pByte1[x * iOffset + 1] = (byte)Math.Min(pByte1[x * iOffset + 1] - pByte2[(x + 1) * iOffset + 1] + 128, 255);
+                        pByte1[x * iOffset + 1] = (byte)Math.Max(Math.Min(pByte1[x * iOffset + 1] - pByte2[(x + 1) * iOffset + 1] + 128, 255), 0);
                         // Red
-                        pByte1[x * iOffset + 2] = (byte)Math.Min(pByte1[x * iOffset + 2] - pByte2[(x + 1) * iOffset + 2] + 128, 255);
+                        pByte1[x * iOffset + 2] = (byte)Math.Max(Math.Min(pByte1[x * iOffset + 2] - pByte2[(x + 1) * iOffset + 2] + 128, 255), 0);
                     }
                 }
 
@@ -565,11 +565,11 @@ namespace PicViewer
                 tBitmapData = tBitmap.LockBits(new Rectangle(0, 0, tBitmap.Width, tBitmap.Height),
                                 ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 
-                for (int y = 0; y < tBitmapData.Height - 1; ++y)
+                for (int y = 0; y < tBitmapData.Height; ++y)
                 {
                     byte* pByte1 = (byte*)tBitmapData.Scan0 + (y * tBitmapData.Stride);
 
-                    for (int x = 0; x < tBitmapData.Width - 1; ++x)
+                    for (int x = 0; x < tBitmapData.Width; ++x)
                     {
                         byte bCol;
                         bCol = pByte1[x * iOffset + 3];
@@ -682,11 +682,11 @@ namespace PicViewer
                                 ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 
 
-                for (int y = 0; y < tBitmapData.Height - 1; ++y)
+                for (int y = 0; y < tBitmapData.Height; ++y)
                 {
                     byte* pByte1 = (byte*)tBitmapData.Scan0 + (y * tBitmapData.Stride);
 
-                    for (int x = 0; x < tBitmapData.Width - 1; ++x)
+                    for (int x = 0; x < tBitmapData.Width; ++x)
                     {
                         bTmp = pByte1[x * iOffset + 2]; // Round Red
                         pByte1[x * iOffset + 2] = pByte1[x * iOffset + 1]; // Green

@@ -184,8 +184,8 @@ namespace PicViewer
         }
 
         /// <summary>
-        /// The pixel amount comes from the current resulting width, not the original width, and the
-        /// same amount is used for all four sides, including top and bottom. Example: width 1000 at
+        /// The pixel amount comes from the current resulting size, not the original size: the width
+        /// gives it for left and right, the height for top and bottom. Example: width 1000 at
         /// 2% gives 20 per side, so the width becomes 1040. A second click uses 1040, and 20.8
         /// truncates to 20 again. The cast truncates toward zero, so small images can give 0.
         /// </summary>
@@ -193,6 +193,7 @@ namespace PicViewer
         {
             float fValue = iPercentValue / 100f;
             int iValue = (int)(m_iWidthCurrent * fValue);
+            int iValueHeight = (int)(m_iHeightCurrent * fValue);
             // Suppresses the four TextChanged recalculations. Otherwise the first assignment would
             // recalculate with stale values on the other sides and change m_iWidthCurrent part way
             // through.
@@ -215,7 +216,7 @@ namespace PicViewer
             }
             if (bTop)
             {
-                CbbTop.Text = iValue.ToString();
+                CbbTop.Text = iValueHeight.ToString();
             }
             else
             {
@@ -223,7 +224,7 @@ namespace PicViewer
             }
             if (bBottom)
             {
-                CbbBottom.Text = iValue.ToString();
+                CbbBottom.Text = iValueHeight.ToString();
             }
             else
             {
@@ -235,14 +236,16 @@ namespace PicViewer
         }
 
         /// <summary>
-        /// Same as ExtendByPercent but with a negated amount. Example: width 1000 at 5% gives -50
-        /// per side, so the width becomes 900 and the height drops by 100.
+        /// Same as ExtendByPercent but with a negated amount. Example: 1000 x 800 at 5% gives -50
+        /// on the left and right and -40 on the top and bottom, so it becomes 900 x 720.
         /// </summary>
         private void ShrinkByPercent(int iPercentValue, bool bLeft = true, bool bRight = true, bool bTop = true, bool bBottom = true)
         {
             float fValue = iPercentValue / 100f;
             int iValue = (int)(m_iWidthCurrent * fValue);
+            int iValueHeight = (int)(m_iHeightCurrent * fValue);
             iValue *= -1;
+            iValueHeight *= -1;
             m_bValueUpdate = true;
             if (bLeft)
             {
@@ -262,7 +265,7 @@ namespace PicViewer
             }
             if (bTop)
             {
-                CbbTop.Text = iValue.ToString();
+                CbbTop.Text = iValueHeight.ToString();
             }
             else
             {
@@ -270,7 +273,7 @@ namespace PicViewer
             }
             if (bBottom)
             {
-                CbbBottom.Text = iValue.ToString();
+                CbbBottom.Text = iValueHeight.ToString();
             }
             else
             {

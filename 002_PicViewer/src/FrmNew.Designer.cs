@@ -63,7 +63,8 @@ namespace PicViewer
 
         private void CbbFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            // The height follows the width in the new format, as after a change of the width.
+            CbbWidth_TextChanged(sender, e);
         }
 
         private void PnlBackgroundColor_Click(object sender, EventArgs e)
