@@ -236,52 +236,12 @@ namespace PicViewer
         }
 
         /// <summary>
-        /// Same as ExtendByPercent but with a negated amount. Example: 1000 x 800 at 5% gives -50
+        /// ExtendByPercent with a negated amount. Example: 1000 x 800 at 5% gives -50
         /// on the left and right and -40 on the top and bottom, so it becomes 900 x 720.
         /// </summary>
         private void ShrinkByPercent(int iPercentValue, bool bLeft = true, bool bRight = true, bool bTop = true, bool bBottom = true)
         {
-            float fValue = iPercentValue / 100f;
-            int iValue = (int)(m_iWidthCurrent * fValue);
-            int iValueHeight = (int)(m_iHeightCurrent * fValue);
-            iValue *= -1;
-            iValueHeight *= -1;
-            m_bValueUpdate = true;
-            if (bLeft)
-            {
-                CbbLeft.Text = iValue.ToString();
-            }
-            else
-            {
-                CbbLeft.Text = "0";
-            }
-            if (bRight)
-            {
-                CbbRight.Text = iValue.ToString();
-            }
-            else
-            {
-                CbbRight.Text = "0";
-            }
-            if (bTop)
-            {
-                CbbTop.Text = iValueHeight.ToString();
-            }
-            else
-            {
-                CbbTop.Text = "0";
-            }
-            if (bBottom)
-            {
-                CbbBottom.Text = iValueHeight.ToString();
-            }
-            else
-            {
-                CbbBottom.Text = "0";
-            }
-
-            m_bValueUpdate = false;
-            RecalculateExtendDialog();
+            ExtendByPercent(-iPercentValue, bLeft, bRight, bTop, bBottom);
         }
 
 
