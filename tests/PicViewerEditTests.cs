@@ -592,6 +592,31 @@ namespace Tests
         }
 
         [Fact]
+        public void MultipageTiffSavesTheShownPageAndGoesOn()
+        {
+            string sDir = NewDir(), sTif = Path.Combine(sDir, "pages.tif"), sOut = Path.Combine(sDir, "saved.tif");
+            File.WriteAllBytes(sTif, Tiff(Color.Red, Color.Blue, Color.Lime));
+            int iFrames = 0;
+            Ui.Run(() =>
+            {
+                FrmPicViewer m = NewMain();
+                m.FrmPicViewer_DragDrop(m, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { sTif }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Application.DoEvents();
+                Menu(m, "BtnNextFrame");
+                Ui.OnFileDialog(sOut);
+                Menu(m, "MenSaveAs");
+                Menu(m, "BtnNextFrame");
+                iFrames = ((FrmChild)m.ActiveMdiChild).m_iFramePosition;
+            });
+            Assert.Equal(2, iFrames);
+            using (Image i = Image.FromFile(sOut))
+            {
+                Assert.Equal(1, i.GetFrameCount(System.Drawing.Imaging.FrameDimension.Page));
+                Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)i).GetPixel(2, 2).ToArgb());
+            }
+        }
+
+        [Fact]
         public void ImageMagickBoxResetsTheFileTypesInOptions()
         {
             string sTypes = null;

@@ -283,6 +283,7 @@ namespace PicViewer
 
         // Saves the image; the format comes from the extension (png, jpg, bmp, gif, tif; else png).
         // JPEG uses JPEGQuality; with UseTransparency TransparentColor becomes transparent (png, gif, tif).
+        // A TIF of several pages is saved as its current page alone.
         public bool SaveToFile(string sFileName)
         {
             Image tImage = m_tImage;
@@ -295,7 +296,8 @@ namespace PicViewer
             {
                 ImageFormat tFormat = GetImageFormatFromFileName(sFileName);
                 if ((UseTransparency && !tFormat.Equals(ImageFormat.Jpeg) && !tFormat.Equals(ImageFormat.Bmp)) ||
-                    (!UseImagePropertyItems && m_tImage.PropertyIdList.Length > 0 && ImageFrameCount <= 1))
+                    (!UseImagePropertyItems && m_tImage.PropertyIdList.Length > 0 && ImageFrameCount <= 1) ||
+                    (ImageFrameType == FrameType.Tif && ImageFrameCount > 1))
                 {
                     tImage = new Bitmap(m_tImage);
                     if (UseTransparency && !tFormat.Equals(ImageFormat.Jpeg) && !tFormat.Equals(ImageFormat.Bmp))
