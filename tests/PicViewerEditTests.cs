@@ -547,7 +547,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 FrmPicViewer m = NewMain();
-                m.FrmPicViewer_DragDrop(m, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { sTif }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                PicViewerTests.Drop(m, sTif);
                 Application.DoEvents();
                 FrmChild c = (FrmChild)m.ActiveMdiChild;
                 Action tStep = () => tlSteps.Add(c.m_iFramePosition + ":" + At(Pic(c), 2, 2).ToString("X8"));
@@ -571,7 +571,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 FrmPicViewer m = NewMain();
-                m.FrmPicViewer_DragDrop(m, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { sOne, sPages }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                PicViewerTests.Drop(m, sOne, sPages);
                 Action tShown = () =>
                 {
                     for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
@@ -600,7 +600,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 FrmPicViewer m = NewMain();
-                m.FrmPicViewer_DragDrop(m, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { sTif }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                PicViewerTests.Drop(m, sTif);
                 Application.DoEvents();
                 Menu(m, "BtnNextFrame");
                 Ui.OnFileDialog(sOut);

@@ -75,7 +75,7 @@ namespace Tests
 
         static void AnswerSave(string sButton) { Ui.OnDialog<PvMessageBox>(m => Ui.Click(m, sButton)); }
 
-        static void Drop(FrmPicViewer f, params string[] saFiles)
+        internal static void Drop(FrmPicViewer f, params string[] saFiles)
         {
             f.FrmPicViewer_DragDrop(f, new DragEventArgs(new DataObject(DataFormats.FileDrop, saFiles), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
         }
