@@ -1038,7 +1038,10 @@ public class ClassOptions
         {
             // Reads the horizontal DPI from a Graphics for the desktop (window handle zero); the
             // cast truncates, so 120.0 becomes 120.
-            iDefaultDPIValue = (int)Graphics.FromHwnd(IntPtr.Zero).DpiX;
+            using (Graphics tGraphics = Graphics.FromHwnd(IntPtr.Zero))
+            {
+                iDefaultDPIValue = (int)tGraphics.DpiX;
+            }
         } //try
         catch (Exception)
         {
