@@ -201,6 +201,9 @@ namespace Capturer
             tLeft = new Point(iPaddingWidth, m_iGraphicHeight / iDiviHeight + iPaddingWidth);
             tRight = new Point(m_iGraphicWidth - iPaddingWidth, m_iGraphicHeight / iDiviHeight + iPaddingWidth);
             m_tGraphic.DrawLine(tPen, tLeft, tRight);
+            tPen.Dispose();
+            tBrush.Dispose();
+            tFont.Dispose();
 
             // Tracing an 850x1100 page: 1100/17 = 64, the line sits at 64 + 42 = 106, and the
             // title height becomes 106 + (int)5.5 = 111.
