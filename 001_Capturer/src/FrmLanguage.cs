@@ -95,7 +95,7 @@ namespace Capturer
           }
           else
           {
-            if (sName == m_tOptions.m_sLanguageFile)
+            if (sFile == m_tOptions.m_sLanguageFile)
             {
               m_sCurrentLanguageFile = sFile;
               nIndexSelect = nIndex;
