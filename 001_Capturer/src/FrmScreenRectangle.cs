@@ -51,6 +51,14 @@ namespace Capturer
                 m_tSelectionPenB.Width  = (Single)m_tOptions.CalcDPIValue(1);
                 m_tSelectionPenB.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
 
+                this.Disposed += delegate(object sender, EventArgs e)
+                {
+                    m_tSelectionPenA.Dispose();
+                    m_tSelectionPenB.Dispose();
+                    m_tSelectionBrushA.Dispose();
+                    m_tSelectionBrushB.Dispose();
+                };
+
                 SetLanguage();
             }
        
@@ -200,6 +208,7 @@ namespace Capturer
                     else
                     {
                         m_tOptions.SaveToClipboardTextFromBitmap(tBitmap);
+                        tBitmap.Dispose();
                     }
                 }
             }
