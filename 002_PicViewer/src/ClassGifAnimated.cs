@@ -43,7 +43,7 @@ namespace PicViewer
         {
             try
             {
-                System.IO.Stream tFileStream = new System.IO.FileStream(sFileName, System.IO.FileMode.OpenOrCreate,
+                System.IO.Stream tFileStream = new System.IO.FileStream(sFileName, System.IO.FileMode.Create,
                     System.IO.FileAccess.Write, System.IO.FileShare.Read);
                 m_tWriter = new System.IO.BinaryWriter(tFileStream);
                 return true;
@@ -73,10 +73,10 @@ namespace PicViewer
                     WriteGraphicControlBlock(tGIFStream, m_tWriter, iDelay == CGA_DEFAULT_DELAY ? DefaultFrameDelay : iDelay);
                     WriteImageBlock(tGIFStream, m_tWriter, !m_bFirstFrame, 0, 0, tImage.Width, tImage.Height);
                 }
-            }
 
-            if (m_bFirstFrame)
-                m_bFirstFrame = false;
+                if (m_bFirstFrame)
+                    m_bFirstFrame = false;
+            }
         }
 
         #region Private methods
