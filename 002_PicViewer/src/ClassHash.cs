@@ -137,9 +137,13 @@ namespace PicViewer
                     baHash = tSHA512.ComputeHash(tFileStream);
                     }
 
-                tFileStream.Close();
                 }
             catch (System.Exception) { }
+            finally
+                {
+                if (tFileStream != null)
+                    tFileStream.Close();
+                }
             return baHash;
             }
 
