@@ -151,9 +151,13 @@ namespace PicViewer
             {
                 if (Column.IncludeImageIndex)
                 {
-                    // The image index is prefixed as text, so rows group by icon first: index 0
-                    // with text z gives 0z and sorts before index 1 with text b, which gives 1b.
-                    x = string.Compare(A.ImageIndex.ToString() + A.SubItems[Column.ColumnIndex].Text, B.ImageIndex.ToString() + B.SubItems[Column.ColumnIndex].Text);
+                    // The image index is compared first as a number, so rows group by icon first: index 0
+                    // with text z sorts before index 1 with text b, and equal indexes fall back to the text.
+                    x = A.ImageIndex.CompareTo(B.ImageIndex);
+                    if (x == 0)
+                    {
+                        x = string.Compare(A.SubItems[Column.ColumnIndex].Text, B.SubItems[Column.ColumnIndex].Text);
+                    }
                 }
                 else
                 {
