@@ -48,6 +48,23 @@ namespace PicViewer
             }
             else
             {
+                try
+                {
+                    using (FileStream fsMutex = new FileStream( m_sMutexFileName, FileMode.CreateNew, FileAccess.Write, FileShare.ReadWrite ))
+                    {
+                    }
+                }
+                catch( IOException )
+                {
+                    if (File.Exists( m_sMutexFileName ))
+                    {
+                        LoadMutex();
+                        return false;
+                    }
+                }
+                catch( Exception )
+                {
+                }
                 SaveMutex();
                 return true;
             }
