@@ -199,7 +199,7 @@ namespace PicViewer
         {
             Point[] taPointsA = new Point[] {};
             Point tStart = new Point(), tEnd = new Point();
-            GraphicsPath tPath = new GraphicsPath();
+            GraphicsPath tPath = null;
 
             try
             {
@@ -566,6 +566,7 @@ namespace PicViewer
                 tGraphics.SmoothingMode = DrawingSmoothingMode;
                 tGraphics.InterpolationMode = DrawingInterpolationMode;
                 DrawPath(tGraphics, tPath, tPen, tBrush, bShadow);
+                tPath.Dispose();
                 return true;
             }
             catch(Exception tEx)
@@ -872,7 +873,7 @@ namespace PicViewer
                 iAngle = 360 - iAngle;
             if((iAngle < 90) || (iAngle > 270))
                 iInvertY = 1;
-            if(iAngle < 360 || iAngle > 180)
+            if(iAngle < 360 && iAngle > 180)
                 iInvertX = 1;
             taPoints[0].X = tRect.X + iRadiusX;
             taPoints[0].Y = tRect.Y + iRadiusY;
@@ -922,6 +923,7 @@ namespace PicViewer
                 tGraphics.SmoothingMode = DrawingSmoothingMode;
                 tGraphics.InterpolationMode = DrawingInterpolationMode;
                 DrawPath(tGraphics, tPath, tPen, tBrush, bShadow);
+                tPath.Dispose();
                 return true;
             }
             catch(Exception tEx)
@@ -1159,6 +1161,8 @@ namespace PicViewer
 
         protected Pen GetPenFromColor(Color tColor, double dZoomFactor = 1, int iAlpha = 255)
         {
+            if(DrawingPenWidth <= 0)
+                DrawingPenWidth = CPCD_PEN_WIDTH_DEF;
             return GetPenFromColorWithWidth(tColor, (float)(DrawingPenWidth * dZoomFactor), iAlpha);
         }
 
@@ -1171,6 +1175,7 @@ namespace PicViewer
                 DrawingPenWidth = CPCD_PEN_WIDTH_DEF;
 
             tPen = new Pen(tBrush, fPenWidth);
+            tBrush.Dispose();
             tPen.DashStyle = DrawingPenDashStyle;
             tPen.StartCap = DrawingPenStartCap;
             tPen.EndCap = DrawingPenEndCap;
