@@ -302,6 +302,7 @@ namespace Tests
             int iPicked = 0, iTab = -1, iText = 0, iFilled = 0, iLine = 0, iShadow = 0, iForeground = 0;
             bool bShadowHere = false, bShadowThere = true, bShadowAll = false;
             int iTabFill = -1;
+            string sZoomedOut = null;
             Ui.Run(() =>
             {
                 FrmPicViewer m = NewMain();
@@ -364,7 +365,19 @@ namespace Tests
                 Menu(m, "BtnEditFloodFill");
                 Drag(c, 10, 10);
                 iFilled = Count(Pic(c), BLUE);
+
+                // Text of 8 points stays movable when zoomed out below 1/8.
+                Options(m).m_tTextOutFont = new Font(FontFamily.GenericSansSerif, 8);
+                Menu(m, "MenZoomOrigin");
+                Ui.OnDialog<FrmTextOut>(f => Ui.Click(f, "BtnOK"));
+                Menu(m, "BtnEditTextOut");
+                for (int i = 0; i < 9; i++)
+                {
+                    Menu(m, "MenZoomOut");
+                }
+                sZoomedOut = c.m_tPictureEdit.EditProcessingState + " " + (Ui.Get<double>(c, "m_dZoomValue") < 0.125);
             });
+            Assert.Equal("TextOut True", sZoomedOut);
             Assert.Equal(BLUE, iPicked);
             Assert.All(tlDrawn, s => Assert.EndsWith("True", s));
             Assert.True(iText > 5, "text pixels " + iText);

@@ -609,6 +609,11 @@ namespace PicViewer
                 m_tTextOutBrush.Dispose();
                 m_tTextOutBrush = null;
             }
+            if (m_tTextOutFontZoomed != null)
+            {
+                m_tTextOutFontZoomed.Dispose();
+                m_tTextOutFontZoomed = null;
+            }
             if (m_tPastedImageBitmap != null)
             {
                 m_tPastedImageBitmap.Dispose();
@@ -1609,9 +1614,13 @@ namespace PicViewer
             {
                 return false;
             }
-            // The font size is scaled by the new factor and truncated to whole points: 12 at 1.5
-            // gives 18, and 9 at 1.5 gives 13.
-            m_tTextOutFontZoomed = new Font(this.DrawingFont.Name, (int)this.GetValueUpScaled((double)(this.DrawingFont.Size), dZoomValueNew), this.DrawingFont.Style);
+            // The font size is scaled by the new factor and truncated to whole points, but kept at
+            // least 1: 12 at 1.5 gives 18, and 9 at 1.5 gives 13.
+            if (m_tTextOutFontZoomed != null)
+            {
+                m_tTextOutFontZoomed.Dispose();
+            }
+            m_tTextOutFontZoomed = new Font(this.DrawingFont.Name, Math.Max(1, (int)this.GetValueUpScaled((double)(this.DrawingFont.Size), dZoomValueNew)), this.DrawingFont.Style);
             // The position is converted from the old zoom to the new one; for example, 40 at old 2
             // and new 1 becomes 20.
             m_tObjectCoords.MouseDown.X = GetValueReZoomedAsInt(m_tObjectCoords.MouseDown.X, dZoomValueOld, dZoomValueNew);
@@ -1734,8 +1743,8 @@ namespace PicViewer
             m_tObjectCoords.MouseDown.X = GetValueReZoomedAsInt(m_tObjectCoords.MouseDown.X, dZoomValueOld, dZoomValueNew);
             m_tObjectCoords.MouseDown.Y = GetValueReZoomedAsInt(m_tObjectCoords.MouseDown.Y, dZoomValueOld, dZoomValueNew);
             m_tObjectCoords.MouseDown.IsEmpty = false;
-            m_tObjectCoords.MouseUp.X = m_tObjectCoords.MouseDown.X + GetValueReZoomedAsInt(this.m_tPastedImageSize.X, dZoomValueOld, dZoomValueNew);
-            m_tObjectCoords.MouseUp.Y = m_tObjectCoords.MouseDown.Y + GetValueReZoomedAsInt(this.m_tPastedImageSize.Y, dZoomValueOld, dZoomValueNew);
+            m_tObjectCoords.MouseUp.X = m_tObjectCoords.MouseDown.X + GetIntValueRounded(GetValueUpScaled(this.m_tPastedImageSize.X, dZoomValueNew));
+            m_tObjectCoords.MouseUp.Y = m_tObjectCoords.MouseDown.Y + GetIntValueRounded(GetValueUpScaled(this.m_tPastedImageSize.Y, dZoomValueNew));
             // As with text, the object corners are copied into the gesture points and a left
             // release is simulated, so the image becomes movable at once.
             m_tMouseCoords.Assign(m_tObjectCoords);
