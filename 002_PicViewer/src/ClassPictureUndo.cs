@@ -227,6 +227,7 @@ namespace PicViewer
                     // The count grows by at most one per call and is trimmed each time, so
                     // dropping the oldest once is enough. The cursor shifts down to keep pointing
                     // at the same state. Example: limit 20 with 21 states moves cursor 20 to 19.
+                    m_tlUndoBuffer[0].Dispose();
                     m_tlUndoBuffer.RemoveAt(0);
                     m_iPosition--;
                 }
@@ -300,7 +301,7 @@ namespace PicViewer
                 // Example: three states with the cursor on 2 return the state at 1, then 0, then
                 // null. The result is a new Bitmap owned by the caller, and the stored entry keeps
                 // its data.
-                tImage = m_tlUndoBuffer[m_iPosition].GetUndoImage(CompressUndo);
+                tImage = m_tlUndoBuffer[m_iPosition].GetUndoImage(m_tlUndoBuffer[m_iPosition].IsCompressed);
             }
 
             LockUndo = false;
@@ -350,7 +351,7 @@ namespace PicViewer
                 }
 
                 // Returns a new copy, so the caller may dispose it without changing the history.
-                tImage = m_tlUndoBuffer[m_iPosition].GetUndoImage(CompressUndo);
+                tImage = m_tlUndoBuffer[m_iPosition].GetUndoImage(m_tlUndoBuffer[m_iPosition].IsCompressed);
             }
 
             LockUndo = false;
@@ -467,6 +468,7 @@ namespace PicViewer
                     // PNG is lossless, so decoding later gives back the same pixels while the
                     // entry holds only the encoded bytes.
                     tUndoBitmap.Save(UndoStream, ImageFormat.Png);
+                    tUndoBitmap.Dispose();
                 }
                 else
                 {
@@ -491,6 +493,7 @@ namespace PicViewer
 
                 if (bCompressed)
                 {
+                    UndoStream.Position = 0;
                     tUndoBitmap = new Bitmap(UndoStream);
                 }
 
