@@ -121,6 +121,10 @@ namespace PicViewer
             {
                 return false;
             }
+            if (m_tTempImage != null)
+            {
+                m_tTempImage.Dispose();
+            }
             TempThumbnailLoaded = tFunction(sFileName, out m_tTempImage);
             if (TempThumbnailLoaded)
             {
@@ -153,6 +157,10 @@ namespace PicViewer
         public void ClearThumbcache(int iDefaultEntryCount)
         {
             DefaultImageCount = iDefaultEntryCount;
+            if (m_tTempImage != null)
+            {
+                m_tTempImage.Dispose();
+            }
             m_tTempImage = null;
             TempThumbnailLoaded = false;
 
@@ -173,6 +181,10 @@ namespace PicViewer
         public void ClearThumbcache()
         {
             DefaultImageCount = 0;
+            if (m_tTempImage != null)
+            {
+                m_tTempImage.Dispose();
+            }
             m_tTempImage = null;
             TempThumbnailLoaded = false;
 
@@ -211,7 +223,7 @@ namespace PicViewer
                 // default image needs to be shrinked - first inside bounding rect, then maintaining proportion
                 iW = ThumbnailImageList.ImageSize.Width;
                 iH = ThumbnailImageList.ImageSize.Height;
-                if (ThumbnailImageList.ImageSize.Width > ThumbnailImageList.ImageSize.Height)
+                if ((long)ThumbnailImageList.ImageSize.Width * tImageListDefaults.ImageSize.Height > (long)tImageListDefaults.ImageSize.Width * ThumbnailImageList.ImageSize.Height)
                 {
                     iW = (int)((double)iH * ((double)tImageListDefaults.ImageSize.Width / (double)tImageListDefaults.ImageSize.Height));
                 }
@@ -229,10 +241,12 @@ namespace PicViewer
             {
                 // add the default image to match the thumbnails size
                 tTempImage = new Bitmap(ThumbnailImageList.ImageSize.Width, ThumbnailImageList.ImageSize.Height);
-                Graphics g = Graphics.FromImage(tTempImage);
-                g.DrawImage(tImageListDefaults.Images[a], tDrawRect, tSourceRect, GraphicsUnit.Pixel);
+                using (Graphics g = Graphics.FromImage(tTempImage))
+                using (Image tDefaultImage = tImageListDefaults.Images[a])
+                {
+                    g.DrawImage(tDefaultImage, tDrawRect, tSourceRect, GraphicsUnit.Pixel);
+                }
                 ThumbnailImageList.Images.Add(tTempImage);
-                g.Dispose();
             }
             DefaultImageCount = tImageListDefaults.Images.Count;
         }
