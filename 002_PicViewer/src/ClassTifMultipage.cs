@@ -44,6 +44,7 @@ namespace PicViewer
 
             m_sFileName = sFileName;
             m_tMemoryStream = new MemoryStream();
+            m_bFirstImage = true;
             return true;
         }
 
@@ -86,6 +87,7 @@ namespace PicViewer
                     tImage = Image.FromStream(tMemoryStream);
                     m_tMultiPageFile.SaveAdd(tImage, tEncoderParams);
                     tImage.Dispose();
+                    tMemoryStream.Dispose();
                 }
                 if (tEncoderParams.Param[0] != null)
                 {
@@ -102,7 +104,6 @@ namespace PicViewer
                     tEncoderParams.Param[2].Dispose();
                 }
 
-                tMemoryStream.Dispose();
                 return true;
             }
             catch (Exception)
@@ -123,6 +124,14 @@ namespace PicViewer
 
             try
             {
+                if (m_tMultiPageFile != null)
+                {
+                    EncoderParameters tFlushParams = new EncoderParameters(1);
+                    tFlushParams.Param[0] = new EncoderParameter(m_tEncoder, 20L);    // EncoderValueFlush
+                    m_tMultiPageFile.SaveAdd(tFlushParams);
+                    tFlushParams.Param[0].Dispose();
+                }
+
                 byte[] tBuffer = m_tMemoryStream.ToArray();
                 File.WriteAllBytes(m_sFileName, tBuffer);
 
