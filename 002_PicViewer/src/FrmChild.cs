@@ -389,6 +389,8 @@ namespace PicViewer
                 {
                     tImage = m_tPictureEdit.GetImage();
                     m_bEditingDisabled = m_tPictureEdit.ImageFrameCount > 1;
+                    m_iFrameCount = 1;
+                    m_iFramePosition = 0;
                     if ((m_bEditingDisabled) && (m_tPictureEdit.ImageFrameType == ClassPicture.FrameType.Tif))
                     {
                         m_iFrameCount = m_tPictureEdit.ImageFrameCount;
@@ -401,7 +403,7 @@ namespace PicViewer
             }
             catch (Exception)
             {
-                return false;
+                bRetVal = false;
             }
 
             if (!bRetVal)
@@ -974,7 +976,6 @@ namespace PicViewer
                 {
                     tBrush = new TextureBrush(tClassPictureEffect.GetImage());
                     m_tPictureEdit.FillSelectionWithBrush(tBrush);
-                    tClassPictureEffect.Dispose();
                     tBrush.Dispose();
                 }
                 return bRetVal;
@@ -982,6 +983,13 @@ namespace PicViewer
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                if (tClassPictureEffect != null)
+                {
+                    tClassPictureEffect.Dispose();
+                }
             }
         }
 
@@ -1223,6 +1231,7 @@ namespace PicViewer
                 {
                     // Save as text into clipboard
                     m_tPictureEdit.SaveToClipboardTextFromBitmap(tBitmap);
+                    tBitmap.Dispose();
                 }
 
                 if (bDoCut)
@@ -1396,6 +1405,7 @@ namespace PicViewer
             TextureBrush tTextureBrush = new TextureBrush(tBitmap);
             tTextureBrush.WrapMode = WrapMode.Tile;
             m_tPictureEdit.FillSelectionWithBrush(tTextureBrush);
+            tTextureBrush.Dispose();
             ImgMain.Image = m_tPictureEdit.GetImage();
             m_tPictureUndo.AddUndo(ImgMain.Image);
             m_bIsModified = true;
