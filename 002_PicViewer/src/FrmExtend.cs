@@ -172,11 +172,13 @@ namespace PicViewer
             // Vars
             float fValue = 0.0f;
             int iValue = 0;
+            int iValueHeight = 0;
 
             // Convert
             fValue = iPercentValue / 100f;
-            iValue = (int)(this.m_iWidthCurrent);
+            iValue = (int)(this.m_tChild.m_iWidth);
             iValue = (int)(iValue * fValue);
+            iValueHeight = (int)(this.m_tChild.m_iHeight * fValue);
 
             // Update values and copy to control
             this.m_bValueUpdate = true;
@@ -199,7 +201,7 @@ namespace PicViewer
             }
             if (bTop)
             {
-                this.CbbTop.Text = iValue.ToString();
+                this.CbbTop.Text = iValueHeight.ToString();
             }
             else
             {
@@ -207,7 +209,7 @@ namespace PicViewer
             }
             if (bBottom)
             {
-                this.CbbBottom.Text = iValue.ToString();
+                this.CbbBottom.Text = iValueHeight.ToString();
             }
             else
             {
@@ -224,14 +226,17 @@ namespace PicViewer
             // Vars
             float fValue = 0;
             int iValue = 0;
+            int iValueHeight = 0;
 
             // Convert
             fValue = iPercentValue / 100f;
-            iValue = (int)(this.m_iWidthCurrent);
+            iValue = (int)(this.m_tChild.m_iWidth);
             iValue = (int)(iValue * fValue);
+            iValueHeight = (int)(this.m_tChild.m_iHeight * fValue);
 
             // Inverse
             iValue *= -1;
+            iValueHeight *= -1;
 
             // Update values and copy to control
             this.m_bValueUpdate = true;
@@ -253,7 +258,7 @@ namespace PicViewer
             }
             if (bTop)
             {
-                this.CbbTop.Text = iValue.ToString();
+                this.CbbTop.Text = iValueHeight.ToString();
             }
             else
             {
@@ -261,7 +266,7 @@ namespace PicViewer
             }
             if (bBottom)
             {
-                this.CbbBottom.Text = iValue.ToString();
+                this.CbbBottom.Text = iValueHeight.ToString();
             }
             else
             {
