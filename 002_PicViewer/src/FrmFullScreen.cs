@@ -86,10 +86,14 @@ namespace PicViewer
                 this.PopQuit_Click(sender, e);
             }
             else if(e.KeyCode == Keys.Left) {
-                this.PopPreviousImage_Click(sender, e);
+                if(this.PopPreviousImage.Enabled) {
+                    this.PopPreviousImage_Click(sender, e);
+                }
             }
             else if(e.KeyCode == Keys.Right) {
-                this.PopNextImage_Click(sender, e);
+                if(this.PopNextImage.Enabled) {
+                    this.PopNextImage_Click(sender, e);
+                }
             }
             else if(!e.Control && !e.Alt && !e.Shift && e.KeyCode == Keys.F5) {
                 this.PopSlideshow_Click(sender, e);
@@ -152,6 +156,7 @@ namespace PicViewer
             }
 
             sFileName = this.m_slFileNames[iIndex];
+            Image tOldImage = this.ImgMain.Image;
             if(this.m_tImageBase == null || iIndex != this.m_iImageIndexBase) {
                 if(!this.m_tOptions.m_bUseImageMagick) {
                     bSuccess = tPictureMagick.LoadFromFile(sFileName);
@@ -172,6 +177,10 @@ namespace PicViewer
             }
 
             this.PopImageName.Text = Path.GetFileName(sFileName) + " [" + (iIndex + 1).ToString() + "/" + this.m_slFileNames.Count.ToString() + "]";
+
+            if(tOldImage != null && tOldImage != this.ImgMain.Image && tOldImage != this.m_tImageBase) {
+                tOldImage.Dispose();
+            }
 
             this.AdjustImage();
             return bSuccess;
