@@ -154,6 +154,7 @@ namespace PicViewer
 
 				// preview position
 				m_tOptions.m_tPreviewPos.GetFromForm( tForm, false );
+				tForm.Dispose();
 			}
 		}
 
@@ -305,7 +306,10 @@ namespace PicViewer
 				bLoaded = tPictureEdit.LoadFromFile( sFileName );
 
 			if( !bLoaded )
+			{
+				tPictureEdit.Dispose();
 				return null;
+			}
 
 			if( iWidth > 0 && iHeight > 0 )
 				tPictureEdit.Resize( iWidth, iHeight, true, false );
@@ -468,7 +472,7 @@ namespace PicViewer
 			ClassGifAnimated tGifAnimated = new ClassGifAnimated( 500, -1 );
 			ClassPicture tPicture = new ClassPicture();
 
-			Image tGifImage;
+			Image tGifImage = null;
 			int iFrameCount;
 
 			bool bResult;
@@ -511,6 +515,8 @@ namespace PicViewer
 			}
 			catch( Exception )
 			{
+				if( tGifImage != null )
+					tGifImage.Dispose();
 				bResult = false;
 			}
 			PrbProgressExtract.Visible = false;
@@ -616,6 +622,10 @@ namespace PicViewer
 			catch( Exception )
 			{
 				bResult = false;
+			}
+			finally
+			{
+				tPictureEdit.Dispose();
 			}
 			PrbProgressExtract.Visible = false;
 
