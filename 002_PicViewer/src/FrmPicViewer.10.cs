@@ -176,10 +176,10 @@ namespace PicViewer
             TabPage tab = HoverTab();
             if (tab != null && !tDragDropRectangle.Contains(e.X, e.Y)) {
                 TabFolders.DoDragDrop(tab, DragDropEffects.All);
-                }
             
-            // Clear the drag start since we're all done here.
-            m_tTabDragStartPosition = System.Drawing.Point.Empty;
+                // Clear the drag start since we're all done here.
+                m_tTabDragStartPosition = System.Drawing.Point.Empty;
+                }
             }
 
         private void TabFolders_DragOver(object sender, DragEventArgs e) {
@@ -195,6 +195,7 @@ namespace PicViewer
                     TabPage dragTab = (TabPage)e.Data.GetData(typeof(System.Windows.Forms.TabPage));
                     //don't show any visual feedback if the tabs are the same or they're not valid
                     if (tab == dragTab) {
+                        m_tTabDragDest = tab;
                         return;
                         }
                     else {
@@ -342,7 +343,7 @@ namespace PicViewer
                     }
                     else
                     {
-                        if (tPreview != tChild)
+                        if (tPreview != tChild && bNew)
                         {
                             tChild.Close();
                         }
