@@ -1203,7 +1203,7 @@ namespace PicViewer
             // MenPrevious
             // 
             this.MenPrevious.Name = "MenPrevious";
-            this.MenPrevious.ShortcutKeys = System.Windows.Forms.Keys.F4;
+            this.MenPrevious.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F3)));
             this.MenPrevious.Size = new System.Drawing.Size(216, 22);
             this.MenPrevious.Text = "Previous";
             this.MenPrevious.Click += new System.EventHandler(this.MenPrevious_Click);
