@@ -142,11 +142,13 @@ namespace PicViewer
     private void CreateErrorImage()
     {
       Text = Text + " - N/A";
-      Bitmap bitmap = new Bitmap(Width, Height);
-      Bitmap bitmapError = new Bitmap(Properties.Resources.img_error_icon);
-
-      Graphics.FromImage(bitmap).DrawImage(bitmapError, (bitmap.Width - bitmapError.Width) / 2, (bitmap.Height - bitmapError.Height) / 2);
-      ImgImage.Image = new Bitmap(bitmap);
+      using (Bitmap bitmap = new Bitmap(Width, Height))
+      using (Bitmap bitmapError = new Bitmap(Properties.Resources.img_error_icon))
+      using (Graphics tGraphics = Graphics.FromImage(bitmap))
+      {
+        tGraphics.DrawImage(bitmapError, (bitmap.Width - bitmapError.Width) / 2, (bitmap.Height - bitmapError.Height) / 2);
+        ImgImage.Image = new Bitmap(bitmap);
+      }
     }
 
     private void ImgImage_DoubleClick(object sender, EventArgs e)
