@@ -153,6 +153,7 @@ namespace PicViewer {
 				EdtSize.Text = "";
 				EdtDate.Text = "";
 				EdtPath.Text = "";
+				EdtInfo.Text = "";
 			}
 
 			EdtColors.Text = "";
