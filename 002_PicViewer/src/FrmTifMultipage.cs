@@ -255,7 +255,10 @@ int						iWidth=-1, iHeight=-1;
 	else
 		bSuccess = pict.LoadFromFile(sFileName);
 	if(!bSuccess)
+	{
+		pict.Dispose();
 		return null;
+	}
 
 	if(iWidth>0 && iHeight>0)
 		pict.Resize(iWidth, iHeight, true, false);
@@ -368,7 +371,7 @@ private bool LoadTifPages(string sFileName)
 {
 ClassTifMultipage	tTif   = new ClassTifMultipage();
 ClassPicture        tPict  = new ClassPicture();
-Image				tImage;
+Image				tImage = null;
 int					iPages;
 bool				bResult;
 
@@ -398,6 +401,8 @@ bool				bResult;
     }
     catch(System.Exception)
     {
+		if(tImage!=null)
+			tImage.Dispose();
 		bResult = false;
     }
 	PrbProgressExtract.Visible = false;
@@ -474,6 +479,10 @@ bool			bAll      = false;
 	catch(System.Exception)
 	{
 		bSuccess = false;
+	}
+	finally
+	{
+		pict.Dispose();
 	}
 	PrbProgressExtract.Visible = false;
 
@@ -955,7 +964,7 @@ this.BtnStart.Click += new System.EventHandler(this.BtnStart_Click);
 //
 // SvdFile
 //
-this.SvdFile.DefaultExt = "gif";
+this.SvdFile.DefaultExt = "tif";
 this.SvdFile.Filter = "(*.TIF)|*.tif";
 //
 // OpdFile
