@@ -34,7 +34,8 @@ namespace PicViewer
         double m_dZoom;
         /// <summary>
         /// Paper width over height in portrait, or height over width in landscape;
-        /// FrmPrintPreview_SizeChanged multiplies the leading side by it.
+        /// FrmPrintPreview_SizeChanged multiplies the portrait height, or divides the landscape
+        /// width, by it.
         /// </summary>
         double m_dFactor;
         bool m_bLandscape;
@@ -146,6 +147,11 @@ namespace PicViewer
             LblPrinter.Text = PrdPrint.PrinterSettings.PrinterName;
             //Wurde die Seite gedreht?
             m_bLandscape = this.PrdPrint.PrinterSettings.DefaultPageSettings.Landscape;
+            m_dFactor = ((double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width / (double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height);
+            if (m_bLandscape)
+            {
+                m_dFactor = 1 / m_dFactor;
+            }
             if (bOldLandscape != m_bLandscape)
             {
                 int iTmp = PctPreview.Width;
@@ -247,7 +253,7 @@ namespace PicViewer
                 // zoom; the other side follows from m_dFactor. Example: a panel 386 high with a
                 // 30-pixel margin, zoom 1.0 and factor 0.707 gives 356 by 251.
                 PctPreview.Width = (int)((PnlPreview.Width - m_tOptions.CalcDPIValue(60)) * m_dZoom);
-                PctPreview.Height = (int)(PctPreview.Width * m_dFactor);
+                PctPreview.Height = (int)(PctPreview.Width / m_dFactor);
             }
             else
             {
@@ -296,14 +302,23 @@ namespace PicViewer
 
                 imgPreview = new Bitmap(PctPreview.Width, PctPreview.Height);
                 grphTarget = Graphics.FromImage(imgPreview);
-                grphTarget.FillRectangle(new SolidBrush(Color.White), 0, 0, PctPreview.Width, PctPreview.Height);
+                using (SolidBrush tBrush = new SolidBrush(Color.White))
+                {
+                    grphTarget.FillRectangle(tBrush, 0, 0, PctPreview.Width, PctPreview.Height);
+                }
+                Image imgOld = PctPreview.Image;
                 PctPreview.Image = imgPreview;
+                if (imgOld != null)
+                {
+                    imgOld.Dispose();
+                }
 
                 ClassPrintPreviewPicture tPrpv = new ClassPrintPreviewPicture(this.Font, ref grphTarget, PctPreview.Width, PctPreview.Height);
                 tPrpv.SetParameters(m_tImage, ePictLocation, dZoom, EdtTitle.Text, ChkTitle.Checked);
 
                 tPrpv.DrawHeader();
                 tPrpv.DrawContent();
+                grphTarget.Dispose();
                 PnlPreview.Refresh();
             }
             catch (Exception)
