@@ -771,6 +771,7 @@ namespace Scanner
       {
         tDestImageList.Images.Add(tOriginList.Images[iIndex]);
       }
+      tOriginList.Dispose();
     }
 
     /// <summary>
@@ -787,7 +788,10 @@ namespace Scanner
       try
       {
         // get object with display properties.
-        iResult = (int)Graphics.FromHwnd(IntPtr.Zero).DpiX;
+        using (Graphics tGraphics = Graphics.FromHwnd(IntPtr.Zero))
+        {
+          iResult = (int)tGraphics.DpiX;
+        }
       }
       catch (System.Exception excpt)
       {
