@@ -152,7 +152,7 @@ namespace Scanner
             // MenInvertSelection
             // 
             this.MenInvertSelection.Name = "MenInvertSelection";
-            this.MenInvertSelection.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.A)));
+            this.MenInvertSelection.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.I)));
             this.MenInvertSelection.Size = new System.Drawing.Size(242, 22);
             this.MenInvertSelection.Text = "Invert selection";
             this.MenInvertSelection.Click += new System.EventHandler(this.MenInvertSelection_Click);
