@@ -258,6 +258,7 @@ namespace UnInstCleanup
 				// INI data is taken verbatim without any checks.
 				m_sXMLData = sData;
 			}
+			m_iSearchPos = 0;
 			return true;
 		}
 		/// <summary>
@@ -459,7 +460,7 @@ namespace UnInstCleanup
 			return (StringToInteger(sVal) == 1);
 		}
 		/// <summary>
-		/// Odd-length stored text returns null rather than baDefaultValue.
+		/// Odd-length or non-hex stored text returns null rather than baDefaultValue.
 		/// </summary>
 		public byte[] EntryGetByte(string sEntryName, byte[] baDefaultValue)
 		{
@@ -738,6 +739,9 @@ namespace UnInstCleanup
 			    * We need to merge these with sInsertVal in between,
 			    * effectively replacing the search pattern */
 			m_sXMLData = sP1 + sInsertVal + sP2;
+			if (m_iSearchPos > m_sXMLData.Length) {
+				m_iSearchPos = m_sXMLData.Length;
+			}
 			return true;
 		}
 		private float StringToFloat(string sValue, float fDefaultValue)
@@ -779,7 +783,7 @@ namespace UnInstCleanup
 			return BitConverter.ToString(baArray).Replace("-", "").ToLowerInvariant();
 		}
 		/// <summary>
-		/// Reads two hex digits per byte; empty or odd-length input returns null.
+		/// Reads two hex digits per byte; empty, odd-length or non-hex input returns null.
 		/// </summary>
 		private byte[] StringToByte(string sString)
 		{
@@ -790,7 +794,9 @@ namespace UnInstCleanup
 			baData = new byte[sString.Length / 2];
 			for (int iCount = 0; iCount < sString.Length/2; iCount++) {
 				string sTemp = sString.Substring(iCount * 2, 2);
-				baData[iCount] = Byte.Parse(sTemp, System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+				if (!Byte.TryParse(sTemp, System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture, out baData[iCount])) {
+					return null;
+				}
 			}
 			return baData;
 		}
