@@ -91,7 +91,9 @@ namespace UnInstCleanup
 		{
 			int iDPI = UNINSTCLEANUP_DEF_DPI;
 			try {
-				iDPI = (int) Graphics.FromHwnd(IntPtr.Zero).DpiX;
+				using (Graphics tGraphics = Graphics.FromHwnd(IntPtr.Zero)) {
+					iDPI = (int) tGraphics.DpiX;
+				}
 			}
 			catch (Exception e) {
 				iDPI = UNINSTCLEANUP_DEF_DPI;
