@@ -259,7 +259,7 @@ namespace UnInstCleanup
                 tDestionation.m_sllData.Add(sRow);
             }
 
-            tDestionation.m_iColumns += this.m_iColumns;
+            tDestionation.m_iColumns = Math.Max(tDestionation.m_iColumns, this.m_iColumns);
             tDestionation.m_iRows += this.m_iRows;
 
             return true;
