@@ -421,7 +421,8 @@ namespace UnInstCleanup
 			try
 			{
 				// query the DPI value
-				_iRetval = (int) Graphics.FromHwnd( IntPtr.Zero ).DpiX;
+				using( Graphics _tGraphics = Graphics.FromHwnd( IntPtr.Zero ) )
+					_iRetval = (int) _tGraphics.DpiX;
 			}
 			catch( Exception )
 			{
