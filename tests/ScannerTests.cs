@@ -562,8 +562,13 @@ namespace Tests
                 o.m_sLanguageName = "Deutsch";
                 FrmLanguage d = new FrmLanguage(f.Font, ref o);
                 tlSeen.Add(Ui.Get<ComboBox>(d, "CbbLanguage").SelectedIndex + "|" + Path.GetFileName(d.m_sCurrentLanguageFile));
+                // Without a stored name, the stored file picks the entry.
+                o.m_sLanguageName = "";
+                o.m_sLanguageFile = d.m_sCurrentLanguageFile;
+                d = new FrmLanguage(f.Font, ref o);
+                tlSeen.Add(Ui.Get<ComboBox>(d, "CbbLanguage").SelectedIndex + "|" + Path.GetFileName(d.m_sCurrentLanguageFile));
             });
-            Assert.Equal(new[] { "||File", "Scanner_Deutsch.ini|Deutsch|Datei", "Scanner_English.ini|English|File", "1|Scanner_Deutsch.ini" }, tlSeen);
+            Assert.Equal(new[] { "||File", "Scanner_Deutsch.ini|Deutsch|Datei", "Scanner_English.ini|English|File", "1|Scanner_Deutsch.ini", "1|Scanner_Deutsch.ini" }, tlSeen);
         }
     }
 }

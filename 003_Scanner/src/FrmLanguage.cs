@@ -89,8 +89,8 @@ namespace Scanner
 
                sLanguageFile = m_tOptions.m_sHomeBase + sLanguageFile;
 
-               // A stored name is matched against the entry's name; without one, the name is
-               // compared with m_sLanguageFile. When nothing matches, nCurrent stays 0.
+               // A stored name is matched against the entry's name; without one, the entry's file
+               // is compared with m_sLanguageFile. When nothing matches, nCurrent stays 0.
                if (m_tOptions.m_sLanguageName != "")
                {
                   if (sName == m_tOptions.m_sLanguageName)
@@ -101,7 +101,7 @@ namespace Scanner
                }
                else
                {
-                  if (sName == m_tOptions.m_sLanguageFile)
+                  if (sLanguageFile == m_tOptions.m_sLanguageFile)
                   {
                      m_sCurrentLanguageFile = sLanguageFile;
                      nCurrent = n;
