@@ -136,10 +136,10 @@ namespace Scanner
                 m_bLandscape = PrdPrint.PrinterSettings.DefaultPageSettings.Landscape;
                 if (m_bLandscape)
                 {
-                    // Landscape uses height over width, portrait width over height of the same
-                    // PaperSize.
-                    m_dFactor = (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height /
-                                (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width;
+                    // Both orientations use width over height of the same PaperSize, whose sides
+                    // do not swap with the orientation.
+                    m_dFactor = (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width /
+                                (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height;
                 }
                 else
                 {
@@ -192,6 +192,8 @@ namespace Scanner
             // Cancel.
             LblPrinter.Text = PrdPrint.PrinterSettings.PrinterName;
             m_bLandscape = PrdPrint.PrinterSettings.DefaultPageSettings.Landscape;
+            m_dFactor = (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width /
+                        (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height;
             if (bOldLandscape != m_bLandscape)
             {
                 // Swapping the sides makes the box match the new orientation before it is resized.
@@ -379,11 +381,16 @@ namespace Scanner
                 tPreviewPicture = Graphics.FromImage(tBitmapPreview);
 
                 // Initialize the picture area first by an opaque rectangle with white
-                tPreviewPicture.FillRectangle(new SolidBrush(Color.White), 0, 0,
+                tPreviewPicture.FillRectangle(Brushes.White, 0, 0,
                     PctPreview.Width, PctPreview.Height);
 
                 // Assign the image
+                Image tOldImage = PctPreview.Image;
                 PctPreview.Image = tBitmapPreview;
+                if (tOldImage != null)
+                {
+                    tOldImage.Dispose();
+                }
 
                 // Alignment of the image
                 ePictureLocation = (ClassPrintPreviewPicture.PictureLocation) CbbLocation.SelectedIndex;
@@ -397,6 +404,8 @@ namespace Scanner
 
                 tPreview.DrawHeader();
                 tPreview.DrawContent();
+
+                tPreviewPicture.Dispose();
 
                 // Refresh the picture in the box to make the image appear
                 PnlPreview.Refresh();
