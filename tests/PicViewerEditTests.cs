@@ -484,7 +484,8 @@ namespace Tests
                 Menu(m, "MenEffectChangeSize");
                 tlSizes.Add(Pic(c).Size);
                 iSizeCorner = At(Pic(c), 0, 0);
-                Ui.OnDialog<FrmEffectExtend>(f => { Ui.Get<ToolStripMenuItem>(f, "MenExtendBy5Pecrent").PerformClick(); Ui.Click(f, "BtnOK"); });
+                // A preset takes its percent of the picture, not of the size an earlier preset gave.
+                Ui.OnDialog<FrmEffectExtend>(f => { Ui.Get<ToolStripMenuItem>(f, "MenShrinkBy5Percent").PerformClick(); Ui.Get<ToolStripMenuItem>(f, "MenExtendBy5Pecrent").PerformClick(); Ui.Click(f, "BtnOK"); });
                 Menu(m, "MenEffectExtend");
                 tlSizes.Add(Pic(c).Size);
                 iExtendCorner = At(Pic(c), 0, 0);

@@ -184,16 +184,16 @@ namespace PicViewer
         }
 
         /// <summary>
-        /// The pixel amount comes from the current resulting size, not the original size: the width
+        /// The pixel amount comes from the picture's size, not the resulting size: the width
         /// gives it for left and right, the height for top and bottom. Example: width 1000 at
-        /// 2% gives 20 per side, so the width becomes 1040. A second click uses 1040, and 20.8
-        /// truncates to 20 again. The cast truncates toward zero, so small images can give 0.
+        /// 2% gives 20 per side, so the width becomes 1040, and a second click gives 20 again.
+        /// The cast truncates toward zero, so small images can give 0.
         /// </summary>
         private void ExtendByPercent(int iPercentValue, bool bLeft = true, bool bRight = true, bool bTop = true, bool bBottom = true)
         {
             float fValue = iPercentValue / 100f;
-            int iValue = (int)(m_iWidthCurrent * fValue);
-            int iValueHeight = (int)(m_iHeightCurrent * fValue);
+            int iValue = (int)(m_tChild.m_iWidth * fValue);
+            int iValueHeight = (int)(m_tChild.m_iHeight * fValue);
             // Suppresses the four TextChanged recalculations. Otherwise the first assignment would
             // recalculate with stale values on the other sides and change m_iWidthCurrent part way
             // through.
