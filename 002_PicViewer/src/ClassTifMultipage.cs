@@ -69,20 +69,20 @@ namespace PicViewer
                 {
                     m_tMultiPageFile = Image.FromStream(tMemoryStream);
 
-                    tEncoderParams.Param[0] = new EncoderParameter(m_tEncoder, 18L);    // EncoderValueMultiFrame
+                    tEncoderParams.Param[0] = new EncoderParameter(m_tEncoder, (long)EncoderValue.MultiFrame);
 
                     tEncoderParams.Param[1] = new EncoderParameter(Encoder.ColorDepth, 24L);
-                    tEncoderParams.Param[2] = new EncoderParameter(Encoder.Compression, 2L);  // CompressionLZW
+                    tEncoderParams.Param[2] = new EncoderParameter(Encoder.Compression, (long)EncoderValue.CompressionLZW);
 
                     m_tMultiPageFile.Save(m_tMemoryStream, m_tImageCodecInfo, tEncoderParams);
                     m_bFirstImage = false;
                 }
                 else
                 {
-                    tEncoderParams.Param[0] = new EncoderParameter(m_tEncoder, 23L);    // EncoderValueFrameDimensionPage
+                    tEncoderParams.Param[0] = new EncoderParameter(m_tEncoder, (long)EncoderValue.FrameDimensionPage);
 
                     tEncoderParams.Param[1] = new EncoderParameter(Encoder.ColorDepth, 24L);
-                    tEncoderParams.Param[2] = new EncoderParameter(Encoder.Compression, 2L);  // CompressionLZW
+                    tEncoderParams.Param[2] = new EncoderParameter(Encoder.Compression, (long)EncoderValue.CompressionLZW);
 
                     tImage = Image.FromStream(tMemoryStream);
                     m_tMultiPageFile.SaveAdd(tImage, tEncoderParams);
@@ -127,7 +127,7 @@ namespace PicViewer
                 if (m_tMultiPageFile != null)
                 {
                     EncoderParameters tFlushParams = new EncoderParameters(1);
-                    tFlushParams.Param[0] = new EncoderParameter(m_tEncoder, 20L);    // EncoderValueFlush
+                    tFlushParams.Param[0] = new EncoderParameter(m_tEncoder, (long)EncoderValue.Flush);
                     m_tMultiPageFile.SaveAdd(tFlushParams);
                     tFlushParams.Param[0].Dispose();
                 }
