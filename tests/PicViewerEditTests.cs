@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>PicViewer's new pictures, clipboard, undo, selection, drawing and effects (issue 6).</summary>
+    /// <summary>PicViewer's new pictures, clipboard, undo, selection, drawing and effects.</summary>
     public class PicViewerEditTests
     {
         const int WHITE = -1, RED = unchecked((int)0xFFFF0000), GREEN = unchecked((int)0xFF00FF00), BLUE = unchecked((int)0xFF0000FF);
