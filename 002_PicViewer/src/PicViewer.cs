@@ -33,9 +33,8 @@ namespace PicViewer
         /// </summary>
         double m_dZoom;
         /// <summary>
-        /// Paper width over height in portrait, or height over width in landscape;
-        /// FrmPrintPreview_SizeChanged multiplies the portrait height, or divides the landscape
-        /// width, by it.
+        /// Paper width over height in both orientations, as PaperSize does not turn with the page;
+        /// FrmPrintPreview_SizeChanged multiplies the leading side by it.
         /// </summary>
         double m_dFactor;
         bool m_bLandscape;
@@ -101,16 +100,8 @@ namespace PicViewer
             try
             {
                 m_bLandscape = this.PrdPrint.PrinterSettings.DefaultPageSettings.Landscape;
-                // For paper 827 by 1169, the factor is about 0.707 in portrait and about 1.41 in
-                // landscape.
-                if (m_bLandscape)
-                {
-                    m_dFactor = ((double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height / (double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width);
-                }
-                else
-                {
-                    m_dFactor = ((double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width / (double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height);
-                }
+                // For paper 827 by 1169, the factor is about 0.707 in either orientation.
+                m_dFactor = ((double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width / (double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height);
 
                 LblPrinter.Text = PrdPrint.PrinterSettings.PrinterName;
             }
@@ -148,10 +139,6 @@ namespace PicViewer
             //Wurde die Seite gedreht?
             m_bLandscape = this.PrdPrint.PrinterSettings.DefaultPageSettings.Landscape;
             m_dFactor = ((double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width / (double)PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height);
-            if (m_bLandscape)
-            {
-                m_dFactor = 1 / m_dFactor;
-            }
             if (bOldLandscape != m_bLandscape)
             {
                 int iTmp = PctPreview.Width;
@@ -253,7 +240,7 @@ namespace PicViewer
                 // zoom; the other side follows from m_dFactor. Example: a panel 386 high with a
                 // 30-pixel margin, zoom 1.0 and factor 0.707 gives 356 by 251.
                 PctPreview.Width = (int)((PnlPreview.Width - m_tOptions.CalcDPIValue(60)) * m_dZoom);
-                PctPreview.Height = (int)(PctPreview.Width / m_dFactor);
+                PctPreview.Height = (int)(PctPreview.Width * m_dFactor);
             }
             else
             {
@@ -302,10 +289,7 @@ namespace PicViewer
 
                 imgPreview = new Bitmap(PctPreview.Width, PctPreview.Height);
                 grphTarget = Graphics.FromImage(imgPreview);
-                using (SolidBrush tBrush = new SolidBrush(Color.White))
-                {
-                    grphTarget.FillRectangle(tBrush, 0, 0, PctPreview.Width, PctPreview.Height);
-                }
+                grphTarget.FillRectangle(Brushes.White, 0, 0, PctPreview.Width, PctPreview.Height);
                 Image imgOld = PctPreview.Image;
                 PctPreview.Image = imgPreview;
                 if (imgOld != null)

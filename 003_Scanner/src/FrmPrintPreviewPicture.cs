@@ -134,18 +134,10 @@ namespace Scanner
                 // Any exception while querying the printer, such as when no printer is installed,
                 // moves to the fallback below.
                 m_bLandscape = PrdPrint.PrinterSettings.DefaultPageSettings.Landscape;
-                if (m_bLandscape)
-                {
-                    // Both orientations use width over height of the same PaperSize, whose sides
-                    // do not swap with the orientation.
-                    m_dFactor = (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width /
-                                (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height;
-                }
-                else
-                {
-                    m_dFactor = (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width /
-                                (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height;
-                }
+                // Both orientations use width over height of the same PaperSize, whose sides
+                // do not swap with the orientation.
+                m_dFactor = (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Width /
+                            (double) PrdPrint.PrinterSettings.DefaultPageSettings.PaperSize.Height;
                 LblPrinter.Text = PrdPrint.PrinterSettings.PrinterName;
             }
             catch (Exception)
