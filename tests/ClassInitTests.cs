@@ -15,6 +15,7 @@ namespace Tests
             tInit.EntryAddInt("Count", 2);
             tInit.EntryAddBool("Flag", true);
             tInit.EntryAddFloat("Zoom", 1.5f);
+            tInit.EntryAddString("Command", "\"a b.exe\" -x");
             string sFile = Path.Combine(Ui.Home, "classinit.ini");
             Assert.True(tInit.SaveToFile(sFile, false));
             Assert.Contains("File=\"a.png\"", File.ReadAllText(sFile));
@@ -32,6 +33,11 @@ namespace Tests
             Assert.True(tRead.EntrySetInt("Count", 3));
             Assert.False(tRead.EntrySetInt("Missing", 3));
             Assert.Equal(3, tRead.EntryGetInt("Count", 0));
+            // a value may hold quotes, such as a quoted command line
+            Assert.Equal("\"a b.exe\" -x", tRead.EntryGetString("Command", ""));
+            Assert.True(tRead.EntrySetString("Command", "\"c.exe\"", false));
+            Assert.Equal("\"c.exe\"", tRead.EntryGetString("Command", ""));
+            Assert.DoesNotContain("-x", tRead.SaveToString());
         }
 
         [Fact]

@@ -598,7 +598,7 @@ namespace UnInstCleanup
 			} else {
 				sSearchPat = "\"";
 			}
-			int iPos2 = m_sXMLData.IndexOf(sSearchPat, iPos1);
+			int iPos2 = m_bXMLStyle ? m_sXMLData.IndexOf(sSearchPat, iPos1) : FindValueEnd(iPos1);
 			if (iPos2 == -1) {
 				return "";
 			}
@@ -627,7 +627,7 @@ namespace UnInstCleanup
 			} else {
 				sSearchPat = "\"";
 			}
-			int iPos2 = m_sXMLData.IndexOf(sSearchPat, iPos1);
+			int iPos2 = m_bXMLStyle ? m_sXMLData.IndexOf(sSearchPat, iPos1) : FindValueEnd(iPos1);
 			if (iPos2 == -1) {
 				return false;
 			}
@@ -665,7 +665,7 @@ namespace UnInstCleanup
 			} else {
 				sSearchPat = "\"";
 			}
-			int iPos2 = m_sXMLData.IndexOf(sSearchPat, iPos1);
+			int iPos2 = m_bXMLStyle ? m_sXMLData.IndexOf(sSearchPat, iPos1) : FindValueEnd(iPos1);
 			if (iPos2 == -1) {
 				return "";
 			}
@@ -673,6 +673,18 @@ namespace UnInstCleanup
 			return m_sXMLData.Substring(iPos1, (iPos2 - iPos1));
 		}
 		//----------------------- Private Functions -----------------------------
+		/// <summary>
+		/// In INI style a value ends at the first quote that closes its line or the data, so the
+		/// value may hold quotes itself, such as a quoted command line; -1 if none does.
+		/// </summary>
+		private int FindValueEnd(int iBegin)
+		{
+			int iPos = m_sXMLData.IndexOf('"', iBegin);
+			while (iPos != -1 && iPos + 1 < m_sXMLData.Length && m_sXMLData[iPos + 1] != '\r' && m_sXMLData[iPos + 1] != '\n') {
+				iPos = m_sXMLData.IndexOf('"', iPos + 1);
+			}
+			return iPos;
+		}
 		public void AddString(string sValue)
 		{
 			// One CINIT_TABSPACE per open sub-entry, plus one in XML style for the root element;
@@ -718,7 +730,7 @@ namespace UnInstCleanup
 			} else {
 				sSearchPat2 = "\"";
 			}
-			iPos2 = m_sXMLData.IndexOf(sSearchPat2, (iPos1 + sSearchPat1.Length));
+			iPos2 = m_bXMLStyle ? m_sXMLData.IndexOf(sSearchPat2, (iPos1 + sSearchPat1.Length)) : FindValueEnd(iPos1 + sSearchPat1.Length);
 			if (iPos2 == -1) {
 				return false;
 			}
