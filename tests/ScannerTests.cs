@@ -164,6 +164,19 @@ namespace Tests
             Assert.Equal(new[] { "scan0001.png", "scan0002.png" }, Directory.GetFiles(sDir).Select(Path.GetFileName).OrderBy(s => s).ToArray());
             using (Bitmap b = new Bitmap(Path.Combine(sDir, "scan0001.png"))) Assert.Equal(QUADRANTS, Corners(b));
             using (Bitmap b = new Bitmap(Path.Combine(sDir, "scan0002.png"))) Assert.Equal(new Size(20, 10), b.Size);
+            // a folder that cannot be written: the failure is told before the end (in process, to answer it)
+            string sMessage = null;
+            bool bClosed = false;
+            Ui.Run(() =>
+            {
+                FrmScanner f = new FrmScanner();
+                Options(f).m_saArgs = new[] { "Scanner.exe", "-aquire", "/proc/scan.png" };
+                Ui.OnDialog<Form>(d => { sMessage = Ui.Get<string>(d, "msgbox_text"); d.Close(); });
+                f.FormClosed += (s, e) => bClosed = true;
+                Ui.RunForm(f);
+            });
+            Assert.Equal("Failed to save.", sMessage);
+            Assert.True(bClosed);
         }
 
         [Fact]
@@ -203,6 +216,19 @@ namespace Tests
                 RunScanner(f, () => Menu(f, "MenAquire"),
                     () => { List(f).Items[0].Selected = true; Menu(f, "MenRemove"); Ui.OnFileDialog(Path.Combine(sDir, "one.png")); Menu(f, "MenSaveAs"); });
             });
+            // a folder that cannot be written: the failure is told
+            string sMessage = null;
+            Ui.Run(() =>
+            {
+                FrmScanner f = new FrmScanner();
+                RunScanner(f, () => Menu(f, "MenAquire"), () =>
+                {
+                    Ui.OnFileDialog("/proc/scan.png");
+                    Ui.OnDialog<Form>(d => { sMessage = Ui.Get<string>(d, "msgbox_text"); d.Close(); });
+                    Menu(f, "MenSaveAs");
+                });
+            });
+            Assert.Equal("Failed to save.", sMessage);
             Assert.Equal(new[] { "many1.png", "many2.png", "one.png" }, Directory.GetFiles(sDir).Select(Path.GetFileName).OrderBy(s => s).ToArray());
             using (Bitmap b = new Bitmap(Path.Combine(sDir, "many1.png"))) Assert.Equal(QUADRANTS, Corners(b));
             using (Bitmap b = new Bitmap(Path.Combine(sDir, "one.png"))) Assert.Equal(new Size(20, 10), b.Size);

@@ -327,8 +327,9 @@ namespace Scanner
             // Saves without forced numbering: one page keeps the chosen name, and several pages
             // get 1, 2, 3 added.
             if(SvdSave.ShowDialog() == DialogResult.OK)
-                // save pictures with filename
-                SaveScannedImages(SvdSave.FileName, false);
+                // save pictures with filename; a failed page is told
+                if (!SaveScannedImages(SvdSave.FileName, false))
+                    MessageBox.Show(this, m_sMFailedToSave, this.Text);
         }
 
         // open preview for print
@@ -629,9 +630,10 @@ namespace Scanner
                 // auto save
                 if(m_sOutputFileName != "" && LisImages.Items.Count > 0)
                 {
-                    // Command-line mode saves with forced numbering even for one page, then closes
-                    // the tool.
-                    SaveScannedImages(m_sOutputFileName, true);
+                    // Command-line mode saves with forced numbering even for one page, tells a
+                    // failed page, then closes the tool.
+                    if (!SaveScannedImages(m_sOutputFileName, true))
+                        MessageBox.Show(this, m_sMFailedToSave, this.Text);
                     MenExit_Click(null, null);
                 }
             }
