@@ -408,6 +408,10 @@ namespace Tests
                     Menu(m, "MenEffect" + s);
                     tlPlain[s] = At(Pic(c), 5, 5);
                 }
+                // one colour leaves nothing to stretch: the picture stays as it is
+                Clear(c, Color.FromArgb(200, 100, 50));
+                Menu(m, "MenEffectNormalize");
+                tlPlain["NormalizeOneColour"] = At(Pic(c), 5, 5);
                 // On a selection only its inside changes; mirrored inside the selection.
                 Clear(c, Color.White);
                 Quarters(c);
@@ -426,7 +430,7 @@ namespace Tests
                 { "Grayscale", unchecked((int)0xFF4C4C4C) }, { "SwapColors", BLUE }, { "Sepia", unchecked((int)0xFF645845) },
                 { "Solarize", WHITE }, { "Normalize", RED }, { "ReplaceColor", RED }, { "Relief", unchecked((int)0xFF808080) },
                 { "Random", tlPlain["Random"] & unchecked((int)0xFFFF0000) }, { "InvertAlpha", 0 }, { "Bitonal", unchecked((int)0xFF000000) },
-                { "Median", RED }, { "Oilpainting", RED },
+                { "Median", RED }, { "Oilpainting", RED }, { "NormalizeOneColour", unchecked((int)0xFFC86432) },
             }.Select(k => k.Key + "=" + k.Value.ToString("X8"))), string.Join(" ", tlPlain.Select(k => k.Key + "=" + k.Value.ToString("X8"))));
             Assert.Equal(new[] { unchecked((int)0xFFFF00FF), unchecked((int)0xFF00FFFF), RED, GREEN }, iaSelection);
         }

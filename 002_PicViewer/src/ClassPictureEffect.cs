@@ -1065,7 +1065,12 @@ namespace PicViewer
                     }
                 }
 
-                // Quotient
+                // Quotient; ohne Spannweite bleiben die Werte, wie sie sind
+                if (iLimitHigh <= iLimitLow)
+                {
+                    iLimitLow = 0;
+                    iLimitHigh = 255;
+                }
                 dStretchFactor = 255.0 / (iLimitHigh - iLimitLow);
 
                 pu8Pixel2 = (byte*)tBitmapData2.Scan0;
