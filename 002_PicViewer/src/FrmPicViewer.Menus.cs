@@ -229,10 +229,13 @@ namespace PicViewer
 			for ( int i = 0; i < sFiles.Count; i++ )
 			{
 				FrmChild ChildWindow = CreateMDIChild(sFiles[i], false, true);
-				ChildWindow.m_sFileName = "";
-				ChildWindow.m_sTitle = "";
-				ChildWindow.m_bIsModified = true;
-				ChildWindow.PerformAction(FrmChild.ActionType.UpdateTitles, 0.0f, 0.0f, 0.0f, 0.0f, 0.0f);
+				if ( ChildWindow != null )
+				{
+					ChildWindow.m_sFileName = "";
+					ChildWindow.m_sTitle = "";
+					ChildWindow.m_bIsModified = true;
+					ChildWindow.PerformAction(FrmChild.ActionType.UpdateTitles, 0.0f, 0.0f, 0.0f, 0.0f, 0.0f);
+				}
 
 				File.Delete(sFiles[i]);
 			}
