@@ -598,7 +598,7 @@ namespace UnInstCleanup
 			} else {
 				sSearchPat = "\"";
 			}
-			int iPos2 = m_bXMLStyle ? m_sXMLData.IndexOf(sSearchPat, iPos1) : FindValueEnd(iPos1);
+			int iPos2 = FindValueEnd(sSearchPat, iPos1);
 			if (iPos2 == -1) {
 				return "";
 			}
@@ -627,7 +627,7 @@ namespace UnInstCleanup
 			} else {
 				sSearchPat = "\"";
 			}
-			int iPos2 = m_bXMLStyle ? m_sXMLData.IndexOf(sSearchPat, iPos1) : FindValueEnd(iPos1);
+			int iPos2 = FindValueEnd(sSearchPat, iPos1);
 			if (iPos2 == -1) {
 				return false;
 			}
@@ -665,7 +665,7 @@ namespace UnInstCleanup
 			} else {
 				sSearchPat = "\"";
 			}
-			int iPos2 = m_bXMLStyle ? m_sXMLData.IndexOf(sSearchPat, iPos1) : FindValueEnd(iPos1);
+			int iPos2 = FindValueEnd(sSearchPat, iPos1);
 			if (iPos2 == -1) {
 				return "";
 			}
@@ -674,14 +674,16 @@ namespace UnInstCleanup
 		}
 		//----------------------- Private Functions -----------------------------
 		/// <summary>
-		/// In INI style a value ends at the first quote that closes its line or the data, so the
-		/// value may hold quotes itself, such as a quoted command line; -1 if none does.
+		/// Finds the closing pattern sEndPat of a value that starts at iBegin; -1 if there is none.
+		/// In XML style that is the first closing tag. In INI style it is the first quote that
+		/// closes its line or the data, so the value may hold quotes itself, such as a quoted
+		/// command line.
 		/// </summary>
-		private int FindValueEnd(int iBegin)
+		private int FindValueEnd(string sEndPat, int iBegin)
 		{
-			int iPos = m_sXMLData.IndexOf('"', iBegin);
-			while (iPos != -1 && iPos + 1 < m_sXMLData.Length && m_sXMLData[iPos + 1] != '\r' && m_sXMLData[iPos + 1] != '\n') {
-				iPos = m_sXMLData.IndexOf('"', iPos + 1);
+			int iPos = m_sXMLData.IndexOf(sEndPat, iBegin);
+			while (!m_bXMLStyle && iPos != -1 && iPos + 1 < m_sXMLData.Length && m_sXMLData[iPos + 1] != '\r' && m_sXMLData[iPos + 1] != '\n') {
+				iPos = m_sXMLData.IndexOf(sEndPat, iPos + 1);
 			}
 			return iPos;
 		}
@@ -730,7 +732,7 @@ namespace UnInstCleanup
 			} else {
 				sSearchPat2 = "\"";
 			}
-			iPos2 = m_bXMLStyle ? m_sXMLData.IndexOf(sSearchPat2, (iPos1 + sSearchPat1.Length)) : FindValueEnd(iPos1 + sSearchPat1.Length);
+			iPos2 = FindValueEnd(sSearchPat2, (iPos1 + sSearchPat1.Length));
 			if (iPos2 == -1) {
 				return false;
 			}
