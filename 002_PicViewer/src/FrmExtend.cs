@@ -223,59 +223,7 @@ namespace PicViewer
 
         private void ShrinkByPercent(int iPercentValue, bool bLeft = true, bool bRight = true, bool bTop = true, bool bBottom = true)
         {
-            // Vars
-            float fValue = 0;
-            int iValue = 0;
-            int iValueHeight = 0;
-
-            // Convert
-            fValue = iPercentValue / 100f;
-            iValue = (int)(this.m_tChild.m_iWidth);
-            iValue = (int)(iValue * fValue);
-            iValueHeight = (int)(this.m_tChild.m_iHeight * fValue);
-
-            // Inverse
-            iValue *= -1;
-            iValueHeight *= -1;
-
-            // Update values and copy to control
-            this.m_bValueUpdate = true;
-            if (bLeft)
-            {
-                this.CbbLeft.Text = iValue.ToString();
-            }
-            else
-            {
-                this.CbbLeft.Text = "0";
-            }
-            if (bRight)
-            {
-                this.CbbRight.Text = iValue.ToString();
-            }
-            else
-            {
-                this.CbbRight.Text = "0";
-            }
-            if (bTop)
-            {
-                this.CbbTop.Text = iValueHeight.ToString();
-            }
-            else
-            {
-                this.CbbTop.Text = "0";
-            }
-            if (bBottom)
-            {
-                this.CbbBottom.Text = iValueHeight.ToString();
-            }
-            else
-            {
-                this.CbbBottom.Text = "0";
-            }
-            this.m_bValueUpdate = false;
-
-            //. Calculate new width and height and update dialog
-            this.RecalculateExtendDialog();
+            ExtendByPercent(-iPercentValue, bLeft, bRight, bTop, bBottom);
         }
 
         //
